@@ -1,0 +1,123 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace ActionData
+{
+	/// <summary>
+	/// Same field set and numbers as LAutoMove, kept as its own contract. Stored data for either
+	/// type depends on these numbers staying fixed.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name="LAutoMoveDuration")]
+	public class LAutoMoveDuration : global::ProtoBuf.IExtensible
+	{
+		private float _speedX = default(float);
+		/// <summary>
+		/// All six motion components default to 0 and are omitted at that value. Any nonzero
+		/// component costs five bytes: a key byte plus a fixed 32-bit float.
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name="speedX", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float speedX
+		{
+			get { return _speedX; }
+			set { _speedX = value; }
+		}
+
+		private float _speedY = default(float);
+		[global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name="speedY", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float speedY
+		{
+			get { return _speedY; }
+			set { _speedY = value; }
+		}
+
+		private float _speedZ = default(float);
+		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name="speedZ", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float speedZ
+		{
+			get { return _speedZ; }
+			set { _speedZ = value; }
+		}
+
+		private float _accelerationX = default(float);
+		[global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name="accelerationX", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float accelerationX
+		{
+			get { return _accelerationX; }
+			set { _accelerationX = value; }
+		}
+
+		private float _accelerationY = default(float);
+		[global::ProtoBuf.ProtoMemberAttribute(5, IsRequired = false, Name="accelerationY", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float accelerationY
+		{
+			get { return _accelerationY; }
+			set { _accelerationY = value; }
+		}
+
+		private float _accelerationZ = default(float);
+		[global::ProtoBuf.ProtoMemberAttribute(6, IsRequired = false, Name="accelerationZ", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
+		public float accelerationZ
+		{
+			get { return _accelerationZ; }
+			set { _accelerationZ = value; }
+		}
+
+		private float _rate = (float)1;
+		/// <summary>
+		/// The default is 1, so a rate of 1 is not written and an absent rate reads back as 1. The
+		/// initializer and DefaultValue must change together.
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(7, IsRequired = false, Name="rate", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		[global::System.ComponentModel.DefaultValueAttribute((float)1)]
+		public float rate
+		{
+			get { return _rate; }
+			set { _rate = value; }
+		}
+
+		private bool _useSpeedRate = default(bool);
+		[global::ProtoBuf.ProtoMemberAttribute(8, IsRequired = false, Name="useSpeedRate", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(bool))]
+		public bool useSpeedRate
+		{
+			get { return _useSpeedRate; }
+			set { _useSpeedRate = value; }
+		}
+
+		private LTimeEventProType _eventType;
+		/// <summary>
+		/// Required, so it is written on every save, even at its enum default.
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(9, IsRequired = true, Name="eventType", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public LTimeEventProType eventType
+		{
+			get { return _eventType; }
+			set { _eventType = value; }
+		}
+
+		private bool _isBodyMove;
+		/// <summary>
+		/// Field 21 needs a two-byte key: (21 &lt;&lt; 3) | 0 = 168 is above 127. It is written
+		/// only when true.
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(21, IsRequired = false, Name="isBodyMove", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(bool))]
+		public bool isBodyMove
+		{
+			get { return _isBodyMove; }
+			set { _isBodyMove = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

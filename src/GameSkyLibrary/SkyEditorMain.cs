@@ -1,0 +1,434 @@
+using GameConfigData;
+using GameSkyLibrary;
+using ResourceLibrary;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameSkyLibrary
+{
+    /// <summary>
+    /// Level editor scene controller: loads a level's lines, points, obstacles and decorations into
+    /// the scene, lets the designer add or delete them, and writes the scene back through
+    /// SkyDataManager.
+    /// </summary>
+    public class SkyEditorMain : MonoBehaviour
+    {
+        public static SkyEditorMain Instance;
+
+        public GameObject UITip;
+
+        public Text UITipInfo;
+
+        public GameObject RightKey;
+
+        public GameObject ClickElement;
+
+        public InputField InputFieldLevelID;
+
+        public GameObject SecondaryTip;
+
+        public InputField InputFieldDifficulty;
+
+        public int LevelID = 2;
+
+        public List<int> AllLevelID = new List<int>();
+
+        private List<GameObject> m_obstacales = new List<GameObject>();
+
+        private List<GameObject> m_zhuangShis = new List<GameObject>();
+
+        private float m_tipTime = 1f;
+
+        private float m_tipCurTime = 2f;
+
+        /// <summary>
+        /// Managers must be initialised before the point factory, because the factory's parent
+        /// transform comes from SkyDataManager.UseParentResMap, which Init fills.
+        /// </summary>
+        private void Awake()
+        {
+            Singleton<ResourceManager>.Instance.Init();
+            ConfigData.Init();
+            Singleton<SkyDataManager>.Instance.Init();
+            Singleton<GameObjectPool>.Instance.Init();
+            Singleton<TimerManager>.Instance.Init();
+            SkyElementPointFactory.Instance = new SkyElementPointFactory();
+            SkyElementPointFactory.Instance.Init(Singleton<SkyDataManager>.Instance.UseParentResMap["100010"]);
+            Instance = this;
+        }
+
+        private void Start()
+        {
+            // LoadLevelData runs before Sky so any pooled objects from an earlier level are
+            // recycled before new ones are spawned.
+            LoadLevelData(LevelID);
+            AllLevelID = Singleton<SkyDataManager>.Instance.GetAllLevelID();
+            Sky();
+        }
+
+        private void Update()
+        {
+            if (Input.GetKeyDown(KeyCode.X))
+            {
+            }
+            if (Input.GetKeyDown(KeyCode.Z))
+            {
+            }
+            Singleton<TimerManager>.Instance.Update();
+            Singleton<GameObjectPool>.Instance.Update();
+            // m_tipCurTime starts above m_tipTime, so the tip stays hidden until something resets
+            // it to 0; it then shows for about 1 second and suppresses the right-click menu
+            // meanwhile.
+            if (m_tipCurTime <= m_tipTime)
+            {
+                UITip.SetActive(true);
+                m_tipCurTime += Time.deltaTime;
+                RightKey.SetActive(value: false);
+            }
+            else
+            {
+                UITip.SetActive(false);
+                if (Input.GetMouseButtonDown(1))
+                {
+                    ClickElement.SetActive(value: false);
+                    RightKey.SetActive(true);
+                    RightKey.transform.position = Input.mousePosition;
+                }
+            }
+            // Vertical input scrolls the editor view 80 units per frame; y is clamped so it never
+            // goes below -GameStartPosstion.y (640), and x and z are zeroed after every move.
+            if (Input.GetAxis("Vertical") != 0f)
+            {
+                base.transform.Translate(0f, (0f - Input.GetAxis("Vertical")) * 80f, 0f);
+                // On clamp the whole vector is set to -GameStartPosstion, but the next line resets
+                // x and z, so only y = 640 survives.
+                if (base.transform.localPosition.y < (0f - SkyGlobal.GameStartPosstion.y))
+                {
+                    base.transform.localPosition = -SkyGlobal.GameStartPosstion;
+                }
+                base.transform.localPosition = new Vector3(0f, base.transform.localPosition.y, 0f);
+            }
+        }
+
+        /// <summary>
+        /// Builds the scene for LevelID: every line's points first, then obstacles, then
+        /// decorations.
+        /// </summary>
+        private void Sky()
+        {
+            List<int> allLineID = Singleton<SkyDataManager>.Instance.GetAllLineID(LevelID);
+            for (int i = 0; i < allLineID.Count; i++)
+            {
+                Line(allLineID[i]);
+            }
+            ZhangAi();
+            ZhuangShi();
+        }
+
+        /// <summary>
+        /// Point objects come from the factory and are not tracked in a list here; they are
+        /// released by SkyElementPointFactory.UnInit in LoadLevelData.
+        /// </summary>
+        private void Line(int lineId)
+        {
+            List<int> allPointID = Singleton<SkyDataManager>.Instance.GetAllPointID(LevelID, lineId);
+            for (int i = 0; i < allPointID.Count; i++)
+            {
+                SkyElementPoint skyElementPoint = SkyElementPointFactory.Instance.Get(0);
+                skyElementPoint.LevelID = LevelID;
+                skyElementPoint.LineID = lineId;
+                skyElementPoint.PointID = allPointID[i];
+                skyElementPoint.Init();
+            }
+        }
+
+        private void ZhangAi()
+        {
+            List<proto_sg.PElement> allElement = Singleton<SkyDataManager>.Instance.GetAllElement(LevelID);
+            for (int i = 0; i < allElement.Count; i++)
+            {
+                proto_sg.PElement pElement = allElement[i];
+                // The obstacle prefab is picked by its numeric Name; SaveData later parses the
+                // GameObject name back to an int, so the object name must stay that number.
+                GameObject gameObject = SkyObstacle.Get(pElement.Name.ToString());
+                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(gameObject, false);
+                cachedComponent.LevelID = LevelID;
+                cachedComponent.LineID = pElement.lineid;
+                cachedComponent.PointID = pElement.pointid;
+                cachedComponent.Init();
+                cachedComponent.SetPosition(new Vector2(pElement.pos.x, pElement.pos.y));
+                m_obstacales.Add(gameObject);
+            }
+        }
+
+        private void ZhuangShi()
+        {
+            List<proto_sg.PZhuangShi> allZhangShi = Singleton<SkyDataManager>.Instance.GetAllZhangShi(LevelID);
+            for (int i = 0; i < allZhangShi.Count; i++)
+            {
+                GameObject gameObject = SkyZhuangShiItem.Get();
+                gameObject.transform.localPosition = new Vector3(allZhangShi[i].pos.x, allZhangShi[i].pos.y, 0f);
+                m_zhuangShis.Add(gameObject);
+            }
+        }
+
+        /// <summary>
+        /// Clears the current scene and only reads the difficulty for the given level; spawning is
+        /// left to Sky. Throws if GetLevelOneData returns null.
+        /// </summary>
+        private void LoadLevelData(int levelID)
+        {
+            SkyElementPointFactory.Instance.UnInit();
+            for (int i = 0; i < m_zhuangShis.Count; i++)
+            {
+                Singleton<GameObjectPool>.Instance.RecycleGameObject(m_zhuangShis[i]);
+            }
+            m_zhuangShis.Clear();
+            for (int j = 0; j < m_obstacales.Count; j++)
+            {
+                Singleton<GameObjectPool>.Instance.RecycleGameObject(m_obstacales[j]);
+            }
+            m_obstacales.Clear();
+            proto_sg.PLevel_One levelOneData = Singleton<SkyDataManager>.Instance.GetLevelOneData(levelID);
+            InputFieldDifficulty.text = levelOneData.difficulty.ToString();
+        }
+
+        public void AddZhangAi(GameObject game)
+        {
+            m_obstacales.Add(game);
+        }
+
+        public void Btn_LoadLevelOnClick()
+        {
+            // int.Parse throws on empty or non-numeric input, leaving the scene unchanged.
+            LevelID = int.Parse(InputFieldLevelID.text);
+            LoadLevelData(LevelID);
+            Sky();
+        }
+
+        public void Btn_AddZhuangShiOnClick(GameObject go)
+        {
+            GameObject gameObject = SkyZhuangShiItem.Get();
+            gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
+            gameObject.transform.position = RightKey.transform.position;
+            RightKey.SetActive(value: false);
+            m_zhuangShis.Add(gameObject);
+        }
+
+        public void Btn_AddLine()
+        {
+            Vector2 localPoint = default(Vector2);
+            // Converts the right-click menu's screen position into the parent canvas's local space
+            // using the canvas camera.
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(base.transform.parent as RectTransform, RightKey.transform.position, base.transform.parent.GetComponent<Canvas>().worldCamera, out localPoint);
+            proto_sg.PLine_One pLine_One = Singleton<SkyDataManager>.Instance.CreateLineFData(LevelID);
+            // The view's own y offset is subtracted so the stored point is in level coordinates,
+            // not scrolled screen coordinates.
+            proto_sg.PPoint_One data = Singleton<SkyDataManager>.Instance.CreatePointData(1, new Vector2(localPoint.x, localPoint.y - base.transform.localPosition.y), 2, 120);
+            Singleton<SkyDataManager>.Instance.AddLineData(LevelID, pLine_One);
+            // The line must be added before its point, since AddPointData looks the line up by
+            // pLine_One.ID.
+            Singleton<SkyDataManager>.Instance.AddPointData(LevelID, pLine_One.ID, data);
+            RightKey.SetActive(value: false);
+            Line(pLine_One.ID);
+        }
+
+        public void Btn_DeleteLevelOnClick()
+        {
+            SecondaryTip.gameObject.SetActive(value: true);
+        }
+
+        public void Btn_SecondaryTipYesOnClick()
+        {
+            SecondaryTip.gameObject.SetActive(value: false);
+            int lvlID = int.Parse(InputFieldLevelID.text);
+            // On success the editor falls back to level 0 and reloads it; on failure nothing is
+            // reported.
+            if (Singleton<SkyDataManager>.Instance.DeleteLevel(lvlID))
+            {
+                UITipInfo.text = "删除成功";
+                m_tipCurTime = 0f;
+                LevelID = 0;
+                InputFieldLevelID.text = LevelID.ToString();
+                LoadLevelData(LevelID);
+                Sky();
+            }
+        }
+
+        public void Btn_SecondaryTipNoOnClick()
+        {
+            SecondaryTip.gameObject.SetActive(value: false);
+        }
+
+        public void Btn_SaveData()
+        {
+            SaveData();
+        }
+
+        public void Btn_closeALLUIOnClick()
+        {
+            ClickElement.SetActive(value: false);
+            RightKey.SetActive(value: false);
+        }
+
+        /// <summary>
+        /// Rebuilds the whole level from the components under this object, so anything not parented
+        /// here is not saved.
+        /// </summary>
+        public void SaveData()
+        {
+            // num tracks the lowest y reached by any obstacle, coin or line end; it starts at 0 so
+            // it is never positive and becomes the level length.
+            float num = 0f;
+            proto_sg.PLevel_One pLevel_One = new proto_sg.PLevel_One();
+            pLevel_One.ID = LevelID;
+            pLevel_One.zhuangshi_all.Clear();
+            SkyZhuangShiItem[] componentsInChildren = GetComponentsInChildren<SkyZhuangShiItem>();
+            if (componentsInChildren != null)
+            {
+                for (int i = 0; i < componentsInChildren.Length; i++)
+                {
+                    proto_sg.PZhuangShi item = new proto_sg.PZhuangShi
+                    {
+                        ID = componentsInChildren[i].ResID,
+                        pos = new proto_sg.PVector2
+                        {
+                            x = componentsInChildren[i].transform.localPosition.x,
+                            y = componentsInChildren[i].transform.localPosition.y
+                        }
+                    };
+                    pLevel_One.zhuangshi_all.Add(item);
+                }
+            }
+            pLevel_One.element_all.Clear();
+            SkyObstacle[] componentsInChildren2 = GetComponentsInChildren<SkyObstacle>();
+            if (componentsInChildren2 != null)
+            {
+                for (int j = 0; j < componentsInChildren2.Length; j++)
+                {
+                    proto_sg.PElement item2 = new proto_sg.PElement
+                    {
+                        ID = j + 1,
+                        Name = int.Parse(componentsInChildren2[j].gameObject.name),
+                        pos = new proto_sg.PVector2
+                        {
+                            x = componentsInChildren2[j].transform.localPosition.x,
+                            y = componentsInChildren2[j].transform.localPosition.y
+                        },
+                        lineid = componentsInChildren2[j].LineID,
+                        pointid = componentsInChildren2[j].PointID,
+                        rotation = new proto_sg.PVector3
+                        {
+                            x = componentsInChildren2[j].transform.localEulerAngles.x,
+                            y = componentsInChildren2[j].transform.localEulerAngles.y,
+                            z = componentsInChildren2[j].transform.localEulerAngles.z
+                        }
+                    };
+                    if (num > componentsInChildren2[j].transform.localPosition.y)
+                    {
+                        num = componentsInChildren2[j].transform.localPosition.y;
+                    }
+                    pLevel_One.element_all.Add(item2);
+                }
+            }
+            pLevel_One.gold_all.Clear();
+            SkyGoldItem[] componentsInChildren3 = GetComponentsInChildren<SkyGoldItem>();
+            if (componentsInChildren3 != null)
+            {
+                for (int k = 0; k < componentsInChildren3.Length; k++)
+                {
+                    proto_sg.PGold item3 = new proto_sg.PGold
+                    {
+                        ID = k + 1,
+                        pos = new proto_sg.PVector2
+                        {
+                            x = componentsInChildren3[k].transform.localPosition.x,
+                            y = componentsInChildren3[k].transform.localPosition.y
+                        },
+                        lineid = componentsInChildren3[k].LineID,
+                        pointid = componentsInChildren3[k].PointID
+                    };
+                    if (num > componentsInChildren3[k].transform.localPosition.y)
+                    {
+                        num = componentsInChildren3[k].transform.localPosition.y;
+                    }
+                    pLevel_One.gold_all.Add(item3);
+                }
+            }
+            pLevel_One.line_all.Clear();
+            SkyElementPoint[] componentsInChildren4 = GetComponentsInChildren<SkyElementPoint>();
+            List<SkyElementPoint> list = new List<SkyElementPoint>();
+            if (componentsInChildren4 != null)
+            {
+                for (int l = 0; l < componentsInChildren4.Length; l++)
+                {
+                    list.Add(componentsInChildren4[l]);
+                }
+            }
+            // Sorting relies on SkyElementPoint's comparer grouping points by LineID, since lines
+            // are cut wherever LineID changes.
+            list.Sort();
+            // Throws when the level has no points, because element 0 is read without a length
+            // check.
+            int num2 = componentsInChildren4[0].LineID;
+            proto_sg.PLine_One pLine_One = new proto_sg.PLine_One { ID = num2 };
+            for (int m = 0; m < list.Count; m++)
+            {
+                SkyElementPoint skyElementPoint = list[m];
+                // A point's segment end is only checked when the point itself is already below
+                // num; the end is found from Length and the angle in SkyGlobal.AngleAll, e.g.
+                // Length 120 at 180° gives an end 120 below.
+                if (num > skyElementPoint.transform.localPosition.y)
+                {
+                    float f = skyElementPoint.Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                    float f2 = skyElementPoint.Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                    Vector3 vector = new Vector3(0f - f + skyElementPoint.transform.localPosition.x, f2 + skyElementPoint.transform.localPosition.y, 0f);
+                    if (num > vector.y)
+                    {
+                        num = vector.y;
+                    }
+                }
+                proto_sg.PPoint_One pPoint_One = new proto_sg.PPoint_One
+                {
+                    ID = list[m].PointID,
+                    pos = new proto_sg.PVector2
+                    {
+                        x = skyElementPoint.transform.localPosition.x,
+                        y = skyElementPoint.transform.localPosition.y
+                    },
+                    dir = skyElementPoint.Dir,
+                    len = skyElementPoint.Length,
+                    pointtype = skyElementPoint.PointType
+                };
+                for (int n = 0; n < skyElementPoint.GotoPoint.Count; n++)
+                {
+                    pPoint_One.gotopoints.Add(skyElementPoint.GotoPoint[n]);
+                }
+                if (num2 == skyElementPoint.LineID)
+                {
+                    pLine_One.points.Add(pPoint_One);
+                }
+                else if (num2 != skyElementPoint.LineID)
+                {
+                    // When LineID changes, the finished line is stored and a new one begun with
+                    // this point.
+                    pLevel_One.line_all.Add(pLine_One);
+                    num2 = skyElementPoint.LineID;
+                    pLine_One = new proto_sg.PLine_One { ID = num2 };
+                    pLine_One.points.Add(pPoint_One);
+                }
+                // The last line is flushed after the final point, since no later LineID change
+                // would store it.
+                if (m == list.Count - 1)
+                {
+                    pLevel_One.line_all.Add(pLine_One);
+                }
+            }
+            pLevel_One.length = num;
+            // Throws if the difficulty field is not a whole number, and nothing is saved.
+            pLevel_One.difficulty = int.Parse(InputFieldDifficulty.text);
+            Singleton<SkyDataManager>.Instance.SaveData(pLevel_One);
+        }
+    }
+}
