@@ -163,7 +163,7 @@ namespace GameSkyLibrary
             // line, or split.
             if (m_pathPointIDs.Count == 1)
             {
-                if (m_currentPointData.gotopoints.Count == 0 && m_currentPointData.pointtype == PPoint_One.PointType.NORMAL)
+                if (m_currentPointData.gotopoints.Count == 0 && m_currentPointData.pointtype == PPoint_One.PointType.DEFAULT)
                 {
                     levelNumber++;
                     // The level number wraps back to 1 after 9999.

@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+
+namespace ActionData {
+  /// <summary>
+  /// Nothing in this port reads its members; any field in saved data is kept in the extension
+  /// object, so a load and save round trip does not lose it.
+  /// </summary>
+  [ProtoContract(Name = @"LProjectileModelData")]
+  [Serializable]
+  public class LProjectileModelData : IExtensible
+  {
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    {
+      return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+  }
+}
