@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// Plays Unity's part for one scene: runs frames, takes typed input, prints the screen.
     /// </summary>
-    public class Session
+    public class Session : IDisposable
     {
         private readonly TextWriter m_out;
 
@@ -24,15 +24,28 @@ namespace Host
         public Session(TextWriter output)
         {
             m_out = output;
-            Application.logMessageReceived += (message, stack, type) =>
+            Application.logMessageReceived += Log;
+            Application.quitting += OnQuit;
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= Log;
+            Application.quitting -= OnQuit;
+        }
+
+        private void OnQuit()
+        {
+            Quit = true;
+        }
+
+        private void Log(string message, string stackTrace, LogType type)
+        {
+            m_out.WriteLine((type == LogType.Log ? "log: " : type.ToString().ToLowerInvariant() + ": ") + message);
+            if (type == LogType.Exception)
             {
-                m_out.WriteLine((type == LogType.Log ? "log: " : type.ToString().ToLowerInvariant() + ": ") + message);
-                if (type == LogType.Exception)
-                {
-                    m_out.WriteLine(stack.Split('\n')[0].Trim());
-                }
-            };
-            Application.quitting += () => Quit = true;
+                m_out.WriteLine(stackTrace.Split('\n')[0].Trim());
+            }
         }
 
         public void Frames(int count)

@@ -122,7 +122,11 @@ public class GameUIManager : MonoBehaviour
     #region 主界面
     public void Btn_Main_AddOnClick()
     {
-
+        AudioSurceScript.Get(10004).Play();
+        Close();
+        SkyGameUI.Instance.isMainUI = false;
+        OnUpdateBuyPlayer(Singleton<SkyGameDataManager>.Instance.GetBuyHeroID());
+        UIShop.gameObject.SetActive(true);
     }
     public void Btn_Main_ChouJiangOnClick() 
     { 
@@ -179,7 +183,7 @@ public class GameUIManager : MonoBehaviour
     #region 结束界面
     public void Btn_End_AddOnClick()
     {
-
+        Btn_Main_AddOnClick();
     }
     #endregion
     public void OnUICenterOnChild(GameObject game)

@@ -95,6 +95,7 @@ public class SkySceneManager : MonoSingleton<SkySceneManager>
             {
                 isEnable = 1;
                 m_cacheTime = 0;
+                UpdateClound();
             }
         }
     }

@@ -400,6 +400,11 @@ namespace GameSkyLibrary
 
         public void DeleteElement(int levelID, int elementID)//物件删除
         {
+            PLevel_One level = GetLevelOneData(levelID);
+            level.element_all.RemoveAt(level.element_all.FindIndex((PElement e) =>
+            {
+                return e.ID == elementID;
+            }));
         }
         public List<int> GetAllLevelID()//获取所有地图有表中的关卡ID
         {

@@ -140,6 +140,7 @@ namespace GameSkyLibrary
                 skyElementPoint.LineID = lineId;
                 skyElementPoint.PointID = allPointID[i];
                 skyElementPoint.Init();
+                skyElementPoint.Gold();
             }
         }
 
@@ -152,6 +153,7 @@ namespace GameSkyLibrary
                 // The obstacle prefab is picked by its numeric Name; SaveData later parses the
                 // GameObject name back to an int, so the object name must stay that number.
                 GameObject gameObject = SkyObstacle.Get(pElement.Name.ToString());
+                gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap[pElement.Name + "0"]);
                 SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(gameObject, false);
                 cachedComponent.LevelID = LevelID;
                 cachedComponent.LineID = pElement.lineid;
@@ -168,14 +170,15 @@ namespace GameSkyLibrary
             for (int i = 0; i < allZhangShi.Count; i++)
             {
                 GameObject gameObject = SkyZhuangShiItem.Get();
+                gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
                 gameObject.transform.localPosition = new Vector3(allZhangShi[i].pos.x, allZhangShi[i].pos.y, 0f);
                 m_zhuangShis.Add(gameObject);
             }
         }
 
         /// <summary>
-        /// Clears the current scene and only reads the difficulty for the given level; spawning is
-        /// left to Sky. Throws if GetLevelOneData returns null.
+        /// Clears the current scene, reads the difficulty and registers the point positions of the
+        /// given level; spawning is left to Sky. Throws if GetLevelOneData returns null.
         /// </summary>
         private void LoadLevelData(int levelID)
         {
@@ -192,6 +195,15 @@ namespace GameSkyLibrary
             m_obstacales.Clear();
             proto_sg.PLevel_One levelOneData = Singleton<SkyDataManager>.Instance.GetLevelOneData(levelID);
             InputFieldDifficulty.text = levelOneData.difficulty.ToString();
+            // Every point's position is registered before any point is built, as the game does.
+            Singleton<SkyDataManager>.Instance.UnInit();
+            foreach (proto_sg.PLine_One line in levelOneData.line_all)
+            {
+                foreach (proto_sg.PPoint_One point in line.points)
+                {
+                    Singleton<SkyDataManager>.Instance.AddUsePointPosition(0, line.ID * 1000 + point.ID, new Vector2(point.pos.x, point.pos.y));
+                }
+            }
         }
 
         public void AddZhangAi(GameObject game)
@@ -230,6 +242,7 @@ namespace GameSkyLibrary
             // The line must be added before its point, since AddPointData looks the line up by
             // pLine_One.ID.
             Singleton<SkyDataManager>.Instance.AddPointData(LevelID, pLine_One.ID, data);
+            Singleton<SkyDataManager>.Instance.AddUsePointPosition(0, pLine_One.ID * 1000 + 1, new Vector2(data.pos.x, data.pos.y));
             RightKey.SetActive(value: false);
             Line(pLine_One.ID);
         }

@@ -93,7 +93,7 @@ namespace GameSkyLibrary
 		/// <summary>
 		/// 生成金币
 		/// </summary>
-		private void Gold()
+		public void Gold()
 		{
 			// Gold is placed along the direction (-sin, cos) of the angle, i.e. the direction
 			// turned 90 degrees.

@@ -156,6 +156,7 @@ namespace GameSkyLibrary
 
         public void Btn_Pause_OnClick()
         {
+            SkyMain.Instance.GamePause();
         }
 
         public void Btn_Continue_OnClick()
@@ -208,6 +209,7 @@ namespace GameSkyLibrary
         public void Btn_End_FenXiang_OnClick()
         {
             AudioSurceScript.Get(10004).Play();
+            MonoSingleton<PaySystem>.GetInstance().Share();
         }
         public void Btn_End_FuHuo_OnClick()
         {

@@ -215,6 +215,7 @@ namespace GameSkyLibrary
             this.player.transform.localPosition = new Vector3(0f, 30f, 0f);
             SkyGlobal.S_GameSkyState = GameSkyState.Playing;
             SkyBackgroundScript.instance.Initialized();
+            MonoSingleton<SkySceneManager>.GetInstance().SetEnable();
         }
 
         /// <summary>
