@@ -48,6 +48,9 @@ namespace Host
                     }
                     Console.WriteLine("quit");
                     return 0;
+                case "stars":
+                    StarsEngineExample.Run();
+                    return 0;
                 case "actions":
                     ActionDataExample.Run(args[1]);
                     return 0;
@@ -55,7 +58,7 @@ namespace Host
                     ActionDataExample.MakeSample(args[1]);
                     return 0;
                 default:
-                    Console.Error.WriteLine("usage: game | editor [--data DIR] [--prefs FILE] [--seed N] | actions FILE | actions-sample FILE");
+                    Console.Error.WriteLine("usage: game | editor [--data DIR] [--prefs FILE] [--seed N] | stars | actions FILE | actions-sample FILE");
                     return 2;
             }
         }

@@ -111,11 +111,6 @@ namespace Host
             carousel.content = Node("Content", Node("Viewport", scroll.transform).transform).transform;
             game.xiaoHao = Node("XiaoHao", main);
             Label("Text", game.xiaoHao.transform, "20000");
-            Transform widgets = Node("Lottery", main).transform;
-            GameObject lottery = Node("ChouJiang", widgets);
-            Label("Text", lottery.transform, "抽奖");
-            GameObject allOwned = Node("AllHeroes", widgets);
-            Label("Text", allOwned.transform, "英雄已集齐");
 
             Transform gaming = Node("Gameing", game.transform).transform;
             Node("ScoreTxt", gaming, typeof(UINewText));
@@ -129,7 +124,11 @@ namespace Host
             Label("Text", game.fuhuoGame.transform, "看视频复活");
 
             GameUIManager manager = Node("GameUIManager", ui).AddComponent<GameUIManager>();
-            manager.UIMain = main.gameObject;
+            manager.UIMain = Node("UIMain", manager.transform);
+            GameObject lottery = Node("ChouJiang", manager.UIMain.transform);
+            Label("Text", lottery.transform, "抽奖");
+            GameObject allOwned = Node("AllHeroes", manager.UIMain.transform);
+            Label("Text", allOwned.transform, "英雄已集齐");
             manager.formWidgets = new[] { lottery, allOwned };
             manager.uiCenterOnChild = carousel;
             Transform shop = Node("UIShop", manager.transform).transform;

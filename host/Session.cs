@@ -232,6 +232,7 @@ namespace Host
             SkyEditorMain editor = UnityEngine.Object.FindObjectOfType<SkyEditorMain>();
             if (editor != null)
             {
+                screen.AppendLine("scene y: " + editor.transform.localPosition.y.ToString("0"));
                 if (editor.RightKey.activeSelf)
                 {
                     screen.AppendLine("right-click menu at " + (Vector2)editor.RightKey.transform.position);

@@ -83,6 +83,7 @@ public class GameUIManager : MonoBehaviour
     {
         AudioSurceScript.Get(10005).Play();
         Close();
+        SkyGameUI.Instance.isMainUI = true;
         UIMain.gameObject.SetActive(true);
     }
     #region 玩家商店
@@ -107,6 +108,7 @@ public class GameUIManager : MonoBehaviour
         AudioSurceScript.Get(10005).Play();
         m_buyID = 10001;
         PaySystem.GetInstance().OnPayClick(10001);
+        EventRouter.Instance.RemoveEventHandler<int>("PAY_ONCALLBACK", OnBuyCallBack);
         EventRouter.Instance.AddEventHandler<int>("PAY_ONCALLBACK", OnBuyCallBack);
     }
     //购买英雄
@@ -115,6 +117,7 @@ public class GameUIManager : MonoBehaviour
         AudioSurceScript.Get(10006).Play();
         m_buyID = 10002;
         PaySystem.GetInstance().OnPayClick(10002);
+        EventRouter.Instance.RemoveEventHandler<int>("PAY_ONCALLBACK", OnBuyCallBack);
         EventRouter.Instance.AddEventHandler<int>("PAY_ONCALLBACK", OnBuyCallBack);
     }
     #endregion

@@ -95,6 +95,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
         m_skyGameData.hightScore = PlayerPrefs.GetInt("High_Score");
         m_skyGameData.money = PlayerPrefs.GetInt("Has_Gold");
         m_skyGameData.isBuyCAD = PlayerPrefs.GetInt("QuGuangGao") == 1;
+        m_skyGameData.currentHeroID = PlayerPrefs.GetInt("CurrentHeroID", m_skyGameData.currentHeroID);
         // Without a stored value the constructor's default is kept, which makes the reward ready
         // at once.
         if (!string.IsNullOrEmpty(PlayerPrefs.GetString("Award_Start_Time")))

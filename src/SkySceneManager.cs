@@ -33,6 +33,7 @@ public class SkySceneManager : MonoSingleton<SkySceneManager>
     {
         Init();
         m_currentPos = m_cameraStartPos;
+        m_randomPos = 0;
         isEnable = 2;
     }
 

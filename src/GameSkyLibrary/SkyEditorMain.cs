@@ -159,6 +159,7 @@ namespace GameSkyLibrary
                 cachedComponent.LineID = pElement.lineid;
                 cachedComponent.PointID = pElement.pointid;
                 cachedComponent.Init();
+                gameObject.transform.localEulerAngles = new Vector3(pElement.rotation.x, pElement.rotation.y, pElement.rotation.z);
                 cachedComponent.SetPosition(new Vector2(pElement.pos.x, pElement.pos.y));
                 m_obstacales.Add(gameObject);
             }

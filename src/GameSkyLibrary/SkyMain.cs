@@ -232,12 +232,13 @@ namespace GameSkyLibrary
                 skyPlayer.Disappear();
                 SkyGlobal.S_GameSkyState = GameSkyState.End;
                 // The high score is overwritten only when it is beaten. Gold is written every
-                // time.
+                // time and then counts afresh, so a revived run banks only what it adds.
                 if (SkyGlobal.Score > Singleton<SkyGameDataManager>.Instance.GetHigtScore())
                 {
                     Singleton<SkyGameDataManager>.Instance.SetHighScore(SkyGlobal.Score);
                 }
                 Singleton<SkyGameDataManager>.Instance.SetGold(SkyGlobal.Gold);
+                SkyGlobal.Gold = 0;
                 // The end screen is shown through a timer rather than at once.
                 Singleton<TimerManager>.Instance.AddTimer(0x3e8, 1, delegate (int e) {
                     SkyGameUI.Instance.End();
