@@ -26,20 +26,13 @@ namespace Host
                     case "--seed": seed = int.Parse(args[i + 1]); break;
                 }
             }
+            Session session = new Session(Console.Out);
             switch (mode)
             {
                 case "game":
                 case "editor":
-                    Session session = new Session(Console.Out);
                     Scenes.Start(data, prefs, seed);
-                    if (mode == "game")
-                    {
-                        Scenes.BuildGame();
-                    }
-                    else
-                    {
-                        Scenes.BuildEditor();
-                    }
+                    Scenes.Build(mode);
                     session.Frames(1);
                     string line;
                     while (!session.Quit && (line = Console.ReadLine()) != null)

@@ -70,7 +70,22 @@ namespace Host
             return go;
         }
 
-        public static void BuildGame()
+        /// <summary>
+        /// Loads the named scene: "game" or "editor".
+        /// </summary>
+        public static void Build(string scene)
+        {
+            if (scene == "game")
+            {
+                BuildGame();
+            }
+            else
+            {
+                BuildEditor();
+            }
+        }
+
+        private static void BuildGame()
         {
             EngineLoop.BuildScene(() =>
             {
@@ -154,7 +169,7 @@ namespace Host
         /// The level editor: the canvas sits at the middle of a 640 x 1280 screen, and its Scene
         /// starts scrolled to 640 so that a level's top (y 0) is the screen's top.
         /// </summary>
-        public static void BuildEditor()
+        private static void BuildEditor()
         {
             EngineLoop.BuildScene(() =>
             {

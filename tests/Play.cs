@@ -38,14 +38,7 @@ namespace Tests
         public void Open(string scene, int seed = 1)
         {
             Scenes.Start(Folder, Prefs, seed);
-            if (scene == "game")
-            {
-                Scenes.BuildGame();
-            }
-            else
-            {
-                Scenes.BuildEditor();
-            }
+            Scenes.Build(scene);
             Session.Frames(1);
         }
 
