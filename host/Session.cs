@@ -178,7 +178,7 @@ namespace Host
                 throw new ArgumentException("nothing to swipe");
             }
             carousel.content.localPosition += new Vector3(dx, 0f, 0f);
-            carousel.OnEndDrag(new PointerEventData { delta = new Vector2(dx, 0f) });
+            carousel.OnEndDrag(new PointerEventData());
             Frames(1);
         }
 

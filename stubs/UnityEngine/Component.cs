@@ -31,11 +31,6 @@ namespace UnityEngine
             return m_gameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(System.Type type)
-        {
-            return m_gameObject.GetComponent(type);
-        }
-
         public T GetComponentInChildren<T>()
         {
             return m_gameObject.GetComponentInChildren<T>();

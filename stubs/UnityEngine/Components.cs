@@ -122,15 +122,8 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        internal string m_name;
         public float normalizedTime;
-        public float length;
         public bool loop;
-
-        public bool IsName(string name)
-        {
-            return m_name == name;
-        }
     }
 
     /// <summary>
@@ -164,8 +157,6 @@ namespace UnityEngine
             float length = i < 0 ? 0f : m_stateLengths[i];
             return new AnimatorStateInfo
             {
-                m_name = m_state,
-                length = length,
                 loop = i >= 0 && m_stateLoops[i],
                 normalizedTime = length > 0f ? (Time.time - m_startTime) / length : 1f
             };

@@ -70,11 +70,6 @@ namespace UnityEngine
             return EngineLoop.Clone(original, parent, true, position, rotation);
         }
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Instantiate((Object)original);
-        }
-
         public static void Destroy(Object obj, float t = 0f)
         {
             EngineLoop.QueueDestroy(obj);
@@ -151,8 +146,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error,
-        Assert,
-        Warning,
         Log,
         Exception
     }

@@ -174,7 +174,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Application.Post(message + "", LogType.Log); }
-        public static void LogWarning(object message) { Application.Post(message + "", LogType.Warning); }
         public static void LogError(object message) { Application.Post(message + "", LogType.Error); }
 
         public static void LogException(Exception exception)
