@@ -139,7 +139,7 @@ namespace Host
             Label("Text", game.fuhuoGame.transform, "看视频复活");
 
             GameUIManager manager = Node("GameUIManager", ui).AddComponent<GameUIManager>();
-            manager.UIMain = Node("UIMain", manager.transform);
+            manager.UIMain = Node("UIMain", main);
             GameObject lottery = Node("ChouJiang", manager.UIMain.transform);
             Label("Text", lottery.transform, "抽奖");
             GameObject allOwned = Node("AllHeroes", manager.UIMain.transform);

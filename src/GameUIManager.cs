@@ -186,6 +186,8 @@ public class GameUIManager : MonoBehaviour
     #region 结束界面
     public void Btn_End_AddOnClick()
     {
+        SkyGameUI.Instance.MainPanel();
+        SkyMain.Instance.ClearSceneWidget();
         Btn_Main_AddOnClick();
     }
     #endregion

@@ -227,6 +227,17 @@ namespace Tests
                 Assert.True(SkyGameUI.Instance.isMainUI);
                 Assert.Equal(ConfigData.CFG_Sky_Hero[10006].res, CarouselSprite(play, 10006));
             }
+            using (Play play = StartRun())
+            {
+                play.Run(ToGameOver, "click Btn_End_AddOnClick", "frames 1");
+                Assert.True(GameUIManager.instance.UIShop.activeSelf);
+                string menu = play.Run("click Btn_Shop_ReturnOnClick", "frames 1", "show");
+                Assert.Contains("MainPanel/Best/Text", menu);
+                Assert.DoesNotContain("End/", menu);
+                Assert.Empty(Object.FindObjectsOfType<SkyObstacle>());
+                play.Run("key Escape", "frames 1");
+                Assert.True(play.Session.Quit);
+            }
         }
 
         [Fact]

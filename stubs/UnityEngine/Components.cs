@@ -116,7 +116,7 @@ namespace UnityEngine
         public float pitch = 1f;
 
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        public void Play() { isPlaying = true; Debug.Log("AudioSource plays " + clip?.name); }
         public void Stop() { isPlaying = false; }
     }
 
