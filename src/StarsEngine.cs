@@ -171,6 +171,10 @@ public class StarsEngine
     public void RemoveDirve(IStarsForce isf)
     {
         RemoveDriveMethod(isf.Revolve);
+        if (starsEngineMap.ContainsKey(isf) && starsEngineMap[isf] == this)
+        {
+            starsEngineMap.Remove(isf);
+        }
     }
     /// <summary>
     /// 骑动体睡眠(方式一)
@@ -225,12 +229,16 @@ public class StarsEngine
             thisIsfDriveData.activation = true;
             if (thisIsfDriveData.priority != priority)
             {
-                // A priority change takes the entry out of its old bucket now and queues it to be
-                // filed under the new priority on the next CoreRun.
-                List<StarsEngineRunItemData> nowList = m_map[thisIsfDriveData.priority];
-                nowList.Remove(thisIsfDriveData);
+                // A priority change takes a filed entry out of its old bucket now and queues it to
+                // be filed under the new priority on the next CoreRun; an entry still queued only
+                // takes the new priority.
+                if (m_addList.IndexOf(thisIsfDriveData) < 0)
+                {
+                    List<StarsEngineRunItemData> nowList = m_map[thisIsfDriveData.priority];
+                    nowList.Remove(thisIsfDriveData);
+                    m_addList.Add(thisIsfDriveData);
+                }
                 thisIsfDriveData.priority = priority;
-                m_addList.Add(thisIsfDriveData);
                 m_isDirty = true;
             }
             int removeIndex = m_removeList.IndexOf(revolveDelegate);
@@ -313,12 +321,18 @@ public class StarsEngine
         {
             int accompanyingPriority = m_accompanyingKey[i];
             List<StarsEngineRunItemData> list = m_map[accompanyingPriority];
-            for (int j = 0, jend = list.Count; j < jend; j++)
+            for (int j = 0; j < list.Count; j++)
             {
                 StarsEngineRunItemData stars = list[j];
                 if (stars.activation)
                 {
                     stars.revolveDelegate();
+                    // An entry re-driven under another priority during the call leaves this
+                    // bucket, and the entries after it move up one slot.
+                    if (j >= list.Count || list[j] != stars)
+                    {
+                        j--;
+                    }
                 }
             }
         }

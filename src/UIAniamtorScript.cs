@@ -115,7 +115,7 @@ public class UIAniamtorScript : MonoBehaviour
     {
         if (m_animationCurveMap_y.ContainsKey(stateName))
         {
-            if (inFixedTime == 0) m_currentPos = m_lastCurrentPos;
+            if (inFixedTime == 0) m_currentPos += m_lastCurrentPos;
 
             m_currentAnimationCurve_y = m_animationCurveMap_y[stateName];
 

@@ -22,6 +22,11 @@ namespace Tests
         public void OnRecycle() { Heard.Add(gameObject.GetInstanceID() + " recycle"); }
     }
 
+    public class Force : IStarsForce
+    {
+        public void Revolve() { }
+    }
+
     [Collection("Serial")]
     public class CoreTests
     {
@@ -135,7 +140,43 @@ namespace Tests
             Assert.Equal("", frame());
             StarsEngineManager.WakeUp();
             Assert.Equal("a2 d b c", frame());
+
+            // Re-driven under another priority before it is filed, an entry runs once, there. One
+            // that re-drives itself while it runs leaves its bucket, and the next one still runs.
+            bool hopping = true;
+            RevolveDelegate hop = null;
+            hop = () =>
+            {
+                ran.Add("h");
+                if (hopping)
+                {
+                    hopping = false;
+                    engine.DriveMethod(hop, 400);
+                }
+            };
+            RevolveDelegate late = () => ran.Add("e");
+            engine.DriveMethod(hop, 20);
+            engine.DriveMethod(late, 50);
+            engine.DriveMethod(late, 20);
+            Assert.Equal("a2 h e d b c", frame());
+            Assert.Equal("a2 e d b c h", frame());
+
+            // An object driven through Drive(IStarsForce) is no longer held once it is removed.
+            WeakReference force = DriveAndRemove(engine);
+            frame();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(force.IsAlive);
             StarsEngineManager.Close();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static WeakReference DriveAndRemove(StarsEngine engine)
+        {
+            Force force = new Force();
+            engine.Drive(force, 5);
+            StarsEngine.RemoveDriveStatic(force);
+            return new WeakReference(force);
         }
 
         [Fact]

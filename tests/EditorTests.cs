@@ -130,6 +130,10 @@ namespace Tests
                 Assert.Contains(level.line_all.Single(l => l.ID == 2).points, p => p.ID == 1 && At(p.pos.x, p.pos.y) == At(-220f, -620f));
                 Assert.Contains(level.zhuangshi_all, z => At(z.pos.x, z.pos.y) == At(-170f, -520f));
                 AssertShows(level);
+
+                // A line added below the level's end lengthens the level to the end of its point.
+                play.Run("axis Vertical -1", "frames 22", "axis Vertical 0", "rightclick 100 900", "click Btn_AddLine", "click Btn_SaveData");
+                Assert.Equal(-2140f - 120f, Level(Saved(play), 2).length);
             }
         }
 
@@ -143,6 +147,8 @@ namespace Tests
                 PSky sky = Saved(play);
                 PLevel_One before = Level(sky, 1);
                 before.element_all[0].rotation = new PVector3 { z = 30f };
+                // Its lines are stored last first, so the first point built is not on line 1.
+                before.line_all.Reverse();
                 using (FileStream file = File.Create(Path.Combine(play.Folder, "Resources", "gamesky.bytes")))
                 {
                     ProtoBuf.Serializer.Serialize(file, sky);
@@ -153,7 +159,7 @@ namespace Tests
 
                 System.Func<PLevel_One, IEnumerable<string>> points = l => l.line_all.SelectMany(line => line.points.Select(p =>
                     line.ID + "." + p.ID + " " + At(p.pos.x, p.pos.y) + " " + p.dir + " " + p.len + " " + p.pointtype + " " + string.Join(",", p.gotopoints)));
-                Assert.Equal(points(before), points(after));
+                Assert.Equal(points(before).OrderBy(s => s), points(after));
                 System.Func<PLevel_One, IEnumerable<string>> obstacles = l => l.element_all.Select(e =>
                     e.Name + " " + e.lineid + "." + e.pointid + " " + At(e.pos.x, e.pos.y) + " " + At(e.rotation.x, e.rotation.y) + "," + e.rotation.z.ToString("F2")).OrderBy(s => s);
                 Assert.Equal(obstacles(before), obstacles(after));
@@ -250,9 +256,20 @@ namespace Tests
                 Assert.Equal(new[] { 1 }, Level(saved, 9).line_all.Select(l => l.ID));
                 Assert.Equal(new[] { 1, 3 }, Level(saved, 2).element_all.Select(e => e.ID));
 
+                // Saved with difficulty 1, the level is drawn at random; once deleted, it is not.
+                level.difficulty = 1;
+                data.SaveData(level);
+                data.UnInit();
+                Assert.Contains(9, Enumerable.Range(100, 60).Select(n => data.GetRandomLevel(n).ID));
                 Assert.True(data.DeleteLevel(9));
                 Assert.DoesNotContain(9, data.GetAllLevelID());
                 Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Saved(play).level_all.Select(l => l.ID).OrderBy(i => i));
+                Assert.DoesNotContain(9, Enumerable.Range(200, 60).Select(n => data.GetRandomLevel(n).ID));
+
+                // A level created and deleted before any save is gone too.
+                data.GetLevelOneData(8);
+                Assert.True(data.DeleteLevel(8));
+                Assert.DoesNotContain(8, data.GetAllLevelID());
             }
         }
     }

@@ -49,13 +49,17 @@ namespace GameSkyLibrary
             // The canvas is kept across scene loads, so the holders created below survive a scene
             // change.
             GameObject.DontDestroyOnLoad(canvasScene.parent.gameObject);
-            UseParentResMap = new Dictionary<string, Transform>();
-            foreach (var item in GameConfigData.ConfigData.CFG_Sky_Game)
+            // The holders are made on the first call only; later calls keep them.
+            if (UseParentResMap == null)
             {
-                GameObject SkyFood = new GameObject(item.Value.res);
-                UseParentResMap.Add(item.Value.res, SkyFood.transform);
-                UseParentResMap[item.Value.res].parent = canvasScene;
-                UseParentResMap[item.Value.res].localPosition = Vector3.zero;
+                UseParentResMap = new Dictionary<string, Transform>();
+                foreach (var item in GameConfigData.ConfigData.CFG_Sky_Game)
+                {
+                    GameObject SkyFood = new GameObject(item.Value.res);
+                    UseParentResMap.Add(item.Value.res, SkyFood.transform);
+                    UseParentResMap[item.Value.res].parent = canvasScene;
+                    UseParentResMap[item.Value.res].localPosition = Vector3.zero;
+                }
             }
             // The bundled data is read only once. Later calls rebuild the indexes from the copy
             // already in memory.
@@ -340,10 +344,15 @@ namespace GameSkyLibrary
             {
                 return l.ID == levelID;
             });
-            m_pskyLevelData.level_all.RemoveAt(Level);
+            // A level created but never saved is not in level_all; the rebuild below drops it.
+            if (Level >= 0)
+            {
+                m_pskyLevelData.level_all.RemoveAt(Level);
+            }
 
             // All indexes are rebuilt from level_all, and then the file under Assets/Resources is
             // overwritten.
+            m_diffLevelID.Clear();
             m_allLevelID.Clear();
             m_allLevelData.Clear();
             m_allLevelToLineData.Clear();
@@ -354,6 +363,11 @@ namespace GameSkyLibrary
                 {
                     m_allLevelID.Add(LevelID);
                 }
+                if (!m_diffLevelID.ContainsKey(m_pskyLevelData.level_all[i].difficulty))
+                {
+                    m_diffLevelID.Add(m_pskyLevelData.level_all[i].difficulty, new List<int>());
+                }
+                m_diffLevelID[m_pskyLevelData.level_all[i].difficulty].Add(LevelID);
 
                 m_allLevelData.Add(LevelID, m_pskyLevelData.level_all[i]);
                 m_allLevelToLineData.Add(LevelID, new Dictionary<int, PLine_One>());
@@ -545,6 +559,7 @@ namespace GameSkyLibrary
                 }
                 m_pskyLevelData.level_all.Add(curLevelData);
 
+                m_diffLevelID.Clear();
                 m_allLevelID.Clear();
                 m_allLevelData.Clear();
                 m_allLevelToLineData.Clear();
@@ -555,6 +570,11 @@ namespace GameSkyLibrary
                     {
                         m_allLevelID.Add(LevelID);
                     }
+                    if (!m_diffLevelID.ContainsKey(m_pskyLevelData.level_all[i].difficulty))
+                    {
+                        m_diffLevelID.Add(m_pskyLevelData.level_all[i].difficulty, new List<int>());
+                    }
+                    m_diffLevelID[m_pskyLevelData.level_all[i].difficulty].Add(LevelID);
                     m_allLevelData.Add(LevelID, m_pskyLevelData.level_all[i]);
                     m_allLevelToLineData.Add(LevelID, new Dictionary<int, PLine_One>());
                     for (int j = 0; j < m_pskyLevelData.level_all[i].line_all.Count; j++)

@@ -385,23 +385,19 @@ namespace GameSkyLibrary
             list.Sort();
             // Throws when the level has no points, because element 0 is read without a length
             // check.
-            int num2 = componentsInChildren4[0].LineID;
+            int num2 = list[0].LineID;
             proto_sg.PLine_One pLine_One = new proto_sg.PLine_One { ID = num2 };
             for (int m = 0; m < list.Count; m++)
             {
                 SkyElementPoint skyElementPoint = list[m];
-                // A point's segment end is only checked when the point itself is already below
-                // num; the end is found from Length and the angle in SkyGlobal.AngleAll, e.g.
-                // Length 120 at 180° gives an end 120 below.
-                if (num > skyElementPoint.transform.localPosition.y)
+                // Every point's segment end is checked; the end is found from Length and the
+                // angle in SkyGlobal.AngleAll, e.g. Length 120 at 180° gives an end 120 below.
+                float f = skyElementPoint.Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                float f2 = skyElementPoint.Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                Vector3 vector = new Vector3(0f - f + skyElementPoint.transform.localPosition.x, f2 + skyElementPoint.transform.localPosition.y, 0f);
+                if (num > vector.y)
                 {
-                    float f = skyElementPoint.Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
-                    float f2 = skyElementPoint.Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
-                    Vector3 vector = new Vector3(0f - f + skyElementPoint.transform.localPosition.x, f2 + skyElementPoint.transform.localPosition.y, 0f);
-                    if (num > vector.y)
-                    {
-                        num = vector.y;
-                    }
+                    num = vector.y;
                 }
                 proto_sg.PPoint_One pPoint_One = new proto_sg.PPoint_One
                 {

@@ -35,6 +35,7 @@ namespace GameSkyLibrary
                 m_usedItemMap[i].UnInit();
                 m_usedItemMap[i].transform.SetParent(m_parent);
                 m_usedItemMap[i].gameObject.SetActive(false);
+                m_usedItemMap[i].isRecycle = true;
                 m_itemPoolAll.Add(m_usedItemMap[i]);
             }
             m_usedItemMap.Clear();

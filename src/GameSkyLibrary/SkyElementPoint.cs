@@ -158,6 +158,7 @@ namespace GameSkyLibrary
 			// The old split marker is always given back first, since Init may run again with
 			// another point type.
 			Singleton<GameObjectPool>.Instance.RecycleGameObject(m_fenSanItem);
+			m_fenSanItem = null;
 			if (PointType == PPoint_One.PointType.FENSAN)
 			{
 				int fenSanID = 0;

@@ -240,6 +240,7 @@ namespace GameSkyLibrary
                 gameObject.transform.SetParent(m_heroContentParent);
                 gameObject.name = hero.Value.ID.ToString();
                 gameObject.transform.localScale = Vector3.one;
+                gameObject.transform.Find("Image").gameObject.SetActive(true);
                 m_heroContents.Add(gameObject);
                 if (!Singleton<SkyGameDataManager>.Instance.IsHasHero(hero.Value.ID))
                 {

@@ -432,6 +432,11 @@ namespace GameSkyLibrary
         {
             if (SkyGlobal.S_GameSkyState == GameSkyState.Playing)
             {
+                // A main player that died is replaced by a survivor before the lowest is picked.
+                if (!this.survivalPlayers.ContainsKey(this.player.SoleID) && this.survivalPlayerIDs.Count > 0)
+                {
+                    this.player = this.survivalPlayers[this.survivalPlayerIDs[0]];
+                }
                 for (int i = 0; i < this.survivalPlayerIDs.Count; i++)
                 {
                     if (this.player.transform.localPosition.y > this.survivalPlayers[this.survivalPlayerIDs[i]].transform.localPosition.y)

@@ -428,7 +428,7 @@ namespace GameSkyLibrary
                         if (IsInters)
                             IsInters = false;
                     }
-                    else if (!ASCSDKInterface.Instance.GetIntersFlag())
+                    else if (!ASCSDKInterface.Instance.GetIntersFlag() && Isinters % 5 == 0)
                     {
                         IsInters = true;
                     }
