@@ -1,6 +1,4 @@
-using GameAssetBundleLibrary;
 using GameSkyLibrary;
-using SimpleJsonLibrary;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The level editor scene, driven as the host runs it (issue 6).
+    /// The level editor scene, driven as the host runs it.
     /// </summary>
     [Collection("Serial")]
     public class EditorTests

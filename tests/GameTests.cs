@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The game scene's jobs, played through the host on the shipped data, seed 1 and a fresh
+    /// The game scene, played through the host on the shipped data, seed 1 and a fresh
     /// profile. With no tap that run starts on level 0 (straight down), passes a jump point at
     /// y -1900, a split at -2300 and a merge at -2900, and hits an obstacle at -3500.
     /// </summary>

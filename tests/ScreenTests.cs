@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The game's other screens (issue 5): revive, pause, free gold, lottery, shop, rating, exit and
+    /// The game's other screens: revive, pause, free gold, lottery, shop, rating, exit and
     /// share, scenery. With seed 1 and the shipped data a run without taps hits the obstacle at
     /// y -3500 after about 1000 frames, and the end screen follows 1000 ms later.
     /// </summary>

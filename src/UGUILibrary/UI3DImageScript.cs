@@ -1,4 +1,3 @@
-using GameAssetBundleLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 
