@@ -68,26 +68,26 @@ namespace GameSkyLibrary
         /// </summary>
         public void AddPlayer(int levelNumber, int levelID, int lineID, int pointID)
         {
-            SkyPlayer component = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyPlayer>(SkyPlayer.Get(SkyGlobal.PlayerID), false);
-            component.levelNumber = levelNumber;
-            component.levelID = levelID;
-            component.lineID = lineID;
-            component.pointID = pointID;
-            component.playerType = (PlayerType) SkyGlobal.PlayerID;
+            SkyPlayer skyPlayer = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyPlayer>(SkyPlayer.Get(SkyGlobal.PlayerID), false);
+            skyPlayer.levelNumber = levelNumber;
+            skyPlayer.levelID = levelID;
+            skyPlayer.lineID = lineID;
+            skyPlayer.pointID = pointID;
+            skyPlayer.playerType = (PlayerType) SkyGlobal.PlayerID;
             // Point key is lineID * 1000 + pointID, e.g. line 1, point 1 gives 1001. Keys stay
             // distinct only while point IDs are below 1000.
-            component.transform.localPosition = (Vector3) Singleton<SkyDataManager>.Instance.GetUsePointPosition(levelNumber, (lineID * 0x3e8) + pointID);
-            component.Initialized(Singleton<SkyDataManager>.Instance.GetUsePointPosition(levelNumber, (lineID * 0x3e8) + pointID));
+            skyPlayer.transform.localPosition = Singleton<SkyDataManager>.Instance.GetUsePointPosition(levelNumber, (lineID * 1000) + pointID);
+            skyPlayer.Initialized(Singleton<SkyDataManager>.Instance.GetUsePointPosition(levelNumber, (lineID * 1000) + pointID));
             // A SoleID that is already tracked is not registered twice.
-            if (!this.survivalPlayers.ContainsKey(component.SoleID))
+            if (!this.survivalPlayers.ContainsKey(skyPlayer.SoleID))
             {
-                this.survivalPlayerIDs.Add(component.SoleID);
-                this.survivalPlayers.Add(component.SoleID, component);
+                this.survivalPlayerIDs.Add(skyPlayer.SoleID);
+                this.survivalPlayers.Add(skyPlayer.SoleID, skyPlayer);
             }
             // Only the first player added becomes the main player.
             if (this.player == null)
             {
-                this.player = component;
+                this.player = skyPlayer;
             }
         }
 
@@ -102,51 +102,35 @@ namespace GameSkyLibrary
         /// </summary>
         public void ClearSceneWidget()
         {
-            using (Dictionary<int, List<SkyElementPoint>>.Enumerator enumerator = this.m_skyElementLineMap.GetEnumerator())
+            foreach (KeyValuePair<int, List<SkyElementPoint>> pair in this.m_skyElementLineMap)
             {
-                while (enumerator.MoveNext())
+                for (int i = 0; i < pair.Value.Count; i++)
                 {
-                    KeyValuePair<int, List<SkyElementPoint>> current = enumerator.Current;
-                    for (int i = 0; i < current.Value.Count; i++)
-                    {
-                        SkyElementPointFactory.Instance.Recycle(current.Value[i]);
-                    }
+                    SkyElementPointFactory.Instance.Recycle(pair.Value[i]);
                 }
             }
             this.m_skyElementLineMap.Clear();
-            using (Dictionary<int, List<GameObject>>.Enumerator enumerator2 = this.m_skyGoldItemMap.GetEnumerator())
+            foreach (KeyValuePair<int, List<GameObject>> pair in this.m_skyGoldItemMap)
             {
-                while (enumerator2.MoveNext())
+                for (int j = 0; j < pair.Value.Count; j++)
                 {
-                    KeyValuePair<int, List<GameObject>> pair2 = enumerator2.Current;
-                    for (int j = 0; j < pair2.Value.Count; j++)
-                    {
-                        Singleton<GameObjectPool>.Instance.RecycleGameObject(pair2.Value[j]);
-                    }
+                    Singleton<GameObjectPool>.Instance.RecycleGameObject(pair.Value[j]);
                 }
             }
             this.m_skyGoldItemMap.Clear();
-            using (Dictionary<int, List<GameObject>>.Enumerator enumerator3 = this.m_skyZhuangShiMap.GetEnumerator())
+            foreach (KeyValuePair<int, List<GameObject>> pair in this.m_skyZhuangShiMap)
             {
-                while (enumerator3.MoveNext())
+                for (int k = 0; k < pair.Value.Count; k++)
                 {
-                    KeyValuePair<int, List<GameObject>> pair3 = enumerator3.Current;
-                    for (int k = 0; k < pair3.Value.Count; k++)
-                    {
-                        Singleton<GameObjectPool>.Instance.RecycleGameObject(pair3.Value[k]);
-                    }
+                    Singleton<GameObjectPool>.Instance.RecycleGameObject(pair.Value[k]);
                 }
             }
             this.m_skyZhuangShiMap.Clear();
-            using (Dictionary<int, List<GameObject>>.Enumerator enumerator4 = this.m_skyObstacleMap.GetEnumerator())
+            foreach (KeyValuePair<int, List<GameObject>> pair in this.m_skyObstacleMap)
             {
-                while (enumerator4.MoveNext())
+                for (int m = 0; m < pair.Value.Count; m++)
                 {
-                    KeyValuePair<int, List<GameObject>> pair4 = enumerator4.Current;
-                    for (int m = 0; m < pair4.Value.Count; m++)
-                    {
-                        Singleton<GameObjectPool>.Instance.RecycleGameObject(pair4.Value[m]);
-                    }
+                    Singleton<GameObjectPool>.Instance.RecycleGameObject(pair.Value[m]);
                 }
             }
             this.m_skyObstacleMap.Clear();
@@ -240,7 +224,7 @@ namespace GameSkyLibrary
                 Singleton<SkyGameDataManager>.Instance.SetGold(SkyGlobal.Gold);
                 SkyGlobal.Gold = 0;
                 // The end screen is shown through a timer rather than at once.
-                Singleton<TimerManager>.Instance.AddTimer(0x3e8, 1, delegate (int e) {
+                Singleton<TimerManager>.Instance.AddTimer(1000, 1, delegate (int e) {
                     SkyGameUI.Instance.End();
                 });
                 return true;
@@ -273,15 +257,15 @@ namespace GameSkyLibrary
                 {
                     // Only deactivated. The object stays in the chunk's list, so it still goes
                     // back to the pool when the chunk is recycled.
-                    this.m_skyObstacleMap[this.m_allUseLevelNumber[0]][i].gameObject.SetActive(false);
+                    this.m_skyObstacleMap[this.m_allUseLevelNumber[0]][i].SetActive(false);
                 }
             }
             for (int j = 0; j < this.m_skyObstacleMap[this.m_allUseLevelNumber[1]].Count; j++)
             {
-                SkyObstacle obj3 = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(this.m_skyObstacleMap[this.m_allUseLevelNumber[1]][j], false);
-                if (Vector3.Distance(obj3.transform.localPosition, this.heroHeadObstacle.transform.localPosition) <= 200f)
+                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(this.m_skyObstacleMap[this.m_allUseLevelNumber[1]][j], false);
+                if (Vector3.Distance(cachedComponent.transform.localPosition, this.heroHeadObstacle.transform.localPosition) <= 200f)
                 {
-                    this.m_skyObstacleMap[this.m_allUseLevelNumber[1]][j].gameObject.SetActive(false);
+                    this.m_skyObstacleMap[this.m_allUseLevelNumber[1]][j].SetActive(false);
                 }
             }
             SkyGlobal.S_GameSkyState = GameSkyState.Playing;
@@ -304,19 +288,17 @@ namespace GameSkyLibrary
             {
                 for (int j = 0; j < level.line_all[i].points.Count; j++)
                 {
-                    Vector2 vector = new Vector2(level.line_all[i].points[j].pos.x, level.line_all[i].points[j].pos.y);
+                    Vector2 position = new Vector2(level.line_all[i].points[j].pos.x, level.line_all[i].points[j].pos.y);
                     // Level data y values are relative to the chunk start. The last boundary turns
                     // them into world y, e.g. 0 at a boundary of -2000 gives -2000.
-                    Vector2 vector2 = new Vector2(vector.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector.y);
-                    Singleton<SkyDataManager>.Instance.AddUsePointPosition(this.m_curLevelNumber, (level.line_all[i].ID * 0x3e8) + level.line_all[i].points[j].ID, vector2);
+                    Vector2 worldPosition = new Vector2(position.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y);
+                    Singleton<SkyDataManager>.Instance.AddUsePointPosition(this.m_curLevelNumber, (level.line_all[i].ID * 1000) + level.line_all[i].points[j].ID, worldPosition);
                 }
             }
             for (int k = 0; k < level.line_all.Count; k++)
             {
                 for (int m = 0; m < level.line_all[k].points.Count; m++)
                 {
-                    Vector2 vector3 = new Vector2(level.line_all[k].points[m].pos.x, level.line_all[k].points[m].pos.y);
-                    Vector2 vector4 = new Vector2(vector3.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector3.y);
                     SkyElementPoint point = SkyElementPointFactory.Instance.Get(0);
                     point.LevelNumber = this.m_curLevelNumber;
                     point.LevelID = level.ID;
@@ -332,37 +314,37 @@ namespace GameSkyLibrary
                 Vector2 position = new Vector2(level.gold_all[n].pos.x, level.gold_all[n].pos.y);
                 position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
                 GameObject gameObj = SkyGoldItem.GetGameObj();
-                gameObj.transform.localPosition = (Vector3) position;
-                this.m_skyGoldItemMap[this.m_curLevelNumber].Add(gameObj.gameObject);
+                gameObj.transform.localPosition = position;
+                this.m_skyGoldItemMap[this.m_curLevelNumber].Add(gameObj);
             }
-            for (int num6 = 0; num6 < level.element_all.Count; num6++)
+            for (int elementIndex = 0; elementIndex < level.element_all.Count; elementIndex++)
             {
-                Vector2 vector6 = new Vector2(level.element_all[num6].pos.x, level.element_all[num6].pos.y);
-                vector6.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector6.y;
-                GameObject cachedGameObjectSync = SkyObstacle.Get(level.element_all[num6].Name.ToString());
-                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(cachedGameObjectSync, false);
+                Vector2 position = new Vector2(level.element_all[elementIndex].pos.x, level.element_all[elementIndex].pos.y);
+                position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
+                GameObject gameObj = SkyObstacle.Get(level.element_all[elementIndex].Name.ToString());
+                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(gameObj, false);
                 // Obstacle IDs are 1-based within their chunk.
-                cachedComponent.ID = num6 + 1;
+                cachedComponent.ID = elementIndex + 1;
                 cachedComponent.LevelNumber = this.m_curLevelNumber;
                 cachedComponent.LevelID = level.ID;
-                cachedComponent.LineID = level.element_all[num6].lineid;
-                cachedComponent.PointID = level.element_all[num6].pointid;
-                cachedComponent.transform.localEulerAngles = new Vector3(level.element_all[num6].rotation.x, level.element_all[num6].rotation.y, level.element_all[num6].rotation.z);
-                cachedComponent.SetPosition(vector6);
-                this.m_skyObstacleMap[this.m_curLevelNumber].Add(cachedGameObjectSync);
+                cachedComponent.LineID = level.element_all[elementIndex].lineid;
+                cachedComponent.PointID = level.element_all[elementIndex].pointid;
+                cachedComponent.transform.localEulerAngles = new Vector3(level.element_all[elementIndex].rotation.x, level.element_all[elementIndex].rotation.y, level.element_all[elementIndex].rotation.z);
+                cachedComponent.SetPosition(position);
+                this.m_skyObstacleMap[this.m_curLevelNumber].Add(gameObj);
             }
-            for (int num7 = 0; num7 < level.zhuangshi_all.Count; num7++)
+            for (int zhuangShiIndex = 0; zhuangShiIndex < level.zhuangshi_all.Count; zhuangShiIndex++)
             {
-                Vector2 vector7 = new Vector2(level.zhuangshi_all[num7].pos.x, level.zhuangshi_all[num7].pos.y);
-                vector7.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector7.y;
+                Vector2 position = new Vector2(level.zhuangshi_all[zhuangShiIndex].pos.x, level.zhuangshi_all[zhuangShiIndex].pos.y);
+                position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
                 GameObject gameObj = SkyZhuangShiItem.Get();
-                gameObj.transform.localPosition = (Vector3) vector7;
+                gameObj.transform.localPosition = position;
                 this.m_skyZhuangShiMap[this.m_curLevelNumber].Add(gameObj);
             }
             // The new boundary is the previous one plus this chunk's length.
             this.m_loadLevelPointAll.Add(level.length + this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1]);
             this.m_curLevelNumber++;
-            if (this.m_curLevelNumber >= 0x2710)
+            if (this.m_curLevelNumber >= 10000)
             {
                 this.m_curLevelNumber = 1;
             }
@@ -473,7 +455,6 @@ namespace GameSkyLibrary
         private IEnumerator LoadLevel_OneIEnumerator(PLevel_One level)
         {
 
-            int _frameCount = 0x7d0;
             this.m_allUseLevelNumber.Add(this.m_curLevelNumber);
             this.m_skyElementLineMap[this.m_curLevelNumber] = new List<SkyElementPoint>();
             this.m_skyObstacleMap[this.m_curLevelNumber] = new List<GameObject>();
@@ -483,9 +464,9 @@ namespace GameSkyLibrary
             {
                 for (int j = 0; j < level.line_all[i].points.Count; j++)
                 {
-                    Vector2 vector = new Vector2(level.line_all[i].points[j].pos.x, level.line_all[i].points[j].pos.y);
-                    Vector2 vector2 = new Vector2(vector.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector.y);
-                    Singleton<SkyDataManager>.Instance.AddUsePointPosition(this.m_curLevelNumber, (level.line_all[i].ID * 0x3e8) + level.line_all[i].points[j].ID, vector2);
+                    Vector2 position = new Vector2(level.line_all[i].points[j].pos.x, level.line_all[i].points[j].pos.y);
+                    Vector2 worldPosition = new Vector2(position.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y);
+                    Singleton<SkyDataManager>.Instance.AddUsePointPosition(this.m_curLevelNumber, (level.line_all[i].ID * 1000) + level.line_all[i].points[j].ID, worldPosition);
                 }
             }
             yield return null;
@@ -493,8 +474,6 @@ namespace GameSkyLibrary
             {
                 for (int m = 0; m < level.line_all[k].points.Count; m++)
                 {
-                    Vector2 vector3 = new Vector2(level.line_all[k].points[m].pos.x, level.line_all[k].points[m].pos.y);
-                    Vector2 vector4 = new Vector2(vector3.x, this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector3.y);
                     SkyElementPoint point = SkyElementPointFactory.Instance.Get(0);
                     point.LevelNumber = this.m_curLevelNumber;
                     point.LevelID = level.ID;
@@ -513,40 +492,40 @@ namespace GameSkyLibrary
                 Vector2 position = new Vector2(level.gold_all[n].pos.x, level.gold_all[n].pos.y);
                 position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
                 GameObject gameObj = SkyGoldItem.GetGameObj();
-                gameObj.transform.localPosition = (Vector3) position;
-                this.m_skyGoldItemMap[this.m_curLevelNumber].Add(gameObj.gameObject);
+                gameObj.transform.localPosition = position;
+                this.m_skyGoldItemMap[this.m_curLevelNumber].Add(gameObj);
             }
             yield return null;
             _count = level.element_all.Count;
-            for (int num6 = 0; num6 < _count; num6++)
+            for (int elementIndex = 0; elementIndex < _count; elementIndex++)
             {
-                Vector2 vector6 = new Vector2(level.element_all[num6].pos.x, level.element_all[num6].pos.y);
-                vector6.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector6.y;
-                GameObject cachedGameObjectSync = SkyObstacle.Get(level.element_all[num6].Name.ToString());
-                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(cachedGameObjectSync, false);
-                cachedComponent.ID = num6 + 1;
+                Vector2 position = new Vector2(level.element_all[elementIndex].pos.x, level.element_all[elementIndex].pos.y);
+                position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
+                GameObject gameObj = SkyObstacle.Get(level.element_all[elementIndex].Name.ToString());
+                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(gameObj, false);
+                cachedComponent.ID = elementIndex + 1;
                 cachedComponent.LevelNumber = this.m_curLevelNumber;
                 cachedComponent.LevelID = level.ID;
-                cachedComponent.LineID = level.element_all[num6].lineid;
-                cachedComponent.PointID = level.element_all[num6].pointid;
-                cachedComponent.transform.localEulerAngles = new Vector3(level.element_all[num6].rotation.x, level.element_all[num6].rotation.y, level.element_all[num6].rotation.z);
-                cachedComponent.SetPosition(vector6);
-                this.m_skyObstacleMap[this.m_curLevelNumber].Add(cachedGameObjectSync);
+                cachedComponent.LineID = level.element_all[elementIndex].lineid;
+                cachedComponent.PointID = level.element_all[elementIndex].pointid;
+                cachedComponent.transform.localEulerAngles = new Vector3(level.element_all[elementIndex].rotation.x, level.element_all[elementIndex].rotation.y, level.element_all[elementIndex].rotation.z);
+                cachedComponent.SetPosition(position);
+                this.m_skyObstacleMap[this.m_curLevelNumber].Add(gameObj);
             }
             yield return null;
             _count = level.zhuangshi_all.Count;
-            for (int num7 = 0; num7 < _count; num7++)
+            for (int zhuangShiIndex = 0; zhuangShiIndex < _count; zhuangShiIndex++)
             {
-                Vector2 vector7 = new Vector2(level.zhuangshi_all[num7].pos.x, level.zhuangshi_all[num7].pos.y);
-                vector7.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + vector7.y;
+                Vector2 position = new Vector2(level.zhuangshi_all[zhuangShiIndex].pos.x, level.zhuangshi_all[zhuangShiIndex].pos.y);
+                position.y = this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1] + position.y;
                 GameObject gameObj = SkyZhuangShiItem.Get();
-                gameObj.transform.localPosition = (Vector3) vector7;
+                gameObj.transform.localPosition = position;
                 this.m_skyZhuangShiMap[this.m_curLevelNumber].Add(gameObj);
             }
 
             this.m_loadLevelPointAll.Add(level.length + this.m_loadLevelPointAll[this.m_loadLevelPointAll.Count - 1]);
             this.m_curLevelNumber++;
-            if (this.m_curLevelNumber >= 0x2710)
+            if (this.m_curLevelNumber >= 10000)
             {
                 this.m_curLevelNumber = 1;
             }
