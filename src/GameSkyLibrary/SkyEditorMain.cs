@@ -34,7 +34,7 @@ namespace GameSkyLibrary
 
         public List<int> AllLevelID = new List<int>();
 
-        private List<GameObject> m_obstacales = new List<GameObject>();
+        private List<GameObject> m_obstacles = new List<GameObject>();
 
         private List<GameObject> m_zhuangShis = new List<GameObject>();
 
@@ -84,14 +84,14 @@ namespace GameSkyLibrary
             {
                 UITip.SetActive(true);
                 m_tipCurTime += Time.deltaTime;
-                RightKey.SetActive(value: false);
+                RightKey.SetActive(false);
             }
             else
             {
                 UITip.SetActive(false);
                 if (Input.GetMouseButtonDown(1))
                 {
-                    ClickElement.SetActive(value: false);
+                    ClickElement.SetActive(false);
                     RightKey.SetActive(true);
                     RightKey.transform.position = Input.mousePosition;
                 }
@@ -100,14 +100,14 @@ namespace GameSkyLibrary
             // goes below -GameStartPosstion.y (640), and x and z are zeroed after every move.
             if (Input.GetAxis("Vertical") != 0f)
             {
-                base.transform.Translate(0f, (0f - Input.GetAxis("Vertical")) * 80f, 0f);
+                transform.Translate(0f, -Input.GetAxis("Vertical") * 80f, 0f);
                 // On clamp the whole vector is set to -GameStartPosstion, but the next line resets
                 // x and z, so only y = 640 survives.
-                if (base.transform.localPosition.y < (0f - SkyGlobal.GameStartPosstion.y))
+                if (transform.localPosition.y < -SkyGlobal.GameStartPosstion.y)
                 {
-                    base.transform.localPosition = -SkyGlobal.GameStartPosstion;
+                    transform.localPosition = -SkyGlobal.GameStartPosstion;
                 }
-                base.transform.localPosition = new Vector3(0f, base.transform.localPosition.y, 0f);
+                transform.localPosition = new Vector3(0f, transform.localPosition.y, 0f);
             }
         }
 
@@ -152,16 +152,16 @@ namespace GameSkyLibrary
                 proto_sg.PElement pElement = allElement[i];
                 // The obstacle prefab is picked by its numeric Name; SaveData later parses the
                 // GameObject name back to an int, so the object name must stay that number.
-                GameObject gameObject = SkyObstacle.Get(pElement.Name.ToString());
-                gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap[pElement.Name + "0"]);
-                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(gameObject, false);
+                GameObject obstacle = SkyObstacle.Get(pElement.Name.ToString());
+                obstacle.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap[pElement.Name + "0"]);
+                SkyObstacle cachedComponent = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyObstacle>(obstacle, false);
                 cachedComponent.LevelID = LevelID;
                 cachedComponent.LineID = pElement.lineid;
                 cachedComponent.PointID = pElement.pointid;
                 cachedComponent.Init();
-                gameObject.transform.localEulerAngles = new Vector3(pElement.rotation.x, pElement.rotation.y, pElement.rotation.z);
+                obstacle.transform.localEulerAngles = new Vector3(pElement.rotation.x, pElement.rotation.y, pElement.rotation.z);
                 cachedComponent.SetPosition(new Vector2(pElement.pos.x, pElement.pos.y));
-                m_obstacales.Add(gameObject);
+                m_obstacles.Add(obstacle);
             }
         }
 
@@ -170,10 +170,10 @@ namespace GameSkyLibrary
             List<proto_sg.PZhuangShi> allZhangShi = Singleton<SkyDataManager>.Instance.GetAllZhangShi(LevelID);
             for (int i = 0; i < allZhangShi.Count; i++)
             {
-                GameObject gameObject = SkyZhuangShiItem.Get();
-                gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
-                gameObject.transform.localPosition = new Vector3(allZhangShi[i].pos.x, allZhangShi[i].pos.y, 0f);
-                m_zhuangShis.Add(gameObject);
+                GameObject zhuangShi = SkyZhuangShiItem.Get();
+                zhuangShi.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
+                zhuangShi.transform.localPosition = new Vector3(allZhangShi[i].pos.x, allZhangShi[i].pos.y, 0f);
+                m_zhuangShis.Add(zhuangShi);
             }
         }
 
@@ -189,11 +189,11 @@ namespace GameSkyLibrary
                 Singleton<GameObjectPool>.Instance.RecycleGameObject(m_zhuangShis[i]);
             }
             m_zhuangShis.Clear();
-            for (int j = 0; j < m_obstacales.Count; j++)
+            for (int j = 0; j < m_obstacles.Count; j++)
             {
-                Singleton<GameObjectPool>.Instance.RecycleGameObject(m_obstacales[j]);
+                Singleton<GameObjectPool>.Instance.RecycleGameObject(m_obstacles[j]);
             }
-            m_obstacales.Clear();
+            m_obstacles.Clear();
             proto_sg.PLevel_One levelOneData = Singleton<SkyDataManager>.Instance.GetLevelOneData(levelID);
             InputFieldDifficulty.text = levelOneData.difficulty.ToString();
             // Every point's position is registered before any point is built, as the game does.
@@ -209,7 +209,7 @@ namespace GameSkyLibrary
 
         public void AddZhangAi(GameObject game)
         {
-            m_obstacales.Add(game);
+            m_obstacles.Add(game);
         }
 
         public void Btn_LoadLevelOnClick()
@@ -222,11 +222,11 @@ namespace GameSkyLibrary
 
         public void Btn_AddZhuangShiOnClick(GameObject go)
         {
-            GameObject gameObject = SkyZhuangShiItem.Get();
-            gameObject.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
-            gameObject.transform.position = RightKey.transform.position;
-            RightKey.SetActive(value: false);
-            m_zhuangShis.Add(gameObject);
+            GameObject zhuangShi = SkyZhuangShiItem.Get();
+            zhuangShi.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
+            zhuangShi.transform.position = RightKey.transform.position;
+            RightKey.SetActive(false);
+            m_zhuangShis.Add(zhuangShi);
         }
 
         public void Btn_AddLine()
@@ -234,28 +234,28 @@ namespace GameSkyLibrary
             Vector2 localPoint = default(Vector2);
             // Converts the right-click menu's screen position into the parent canvas's local space
             // using the canvas camera.
-            RectTransformUtility.ScreenPointToLocalPointInRectangle(base.transform.parent as RectTransform, RightKey.transform.position, base.transform.parent.GetComponent<Canvas>().worldCamera, out localPoint);
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(transform.parent as RectTransform, RightKey.transform.position, transform.parent.GetComponent<Canvas>().worldCamera, out localPoint);
             proto_sg.PLine_One pLine_One = Singleton<SkyDataManager>.Instance.CreateLineFData(LevelID);
             // The view's own y offset is subtracted so the stored point is in level coordinates,
             // not scrolled screen coordinates.
-            proto_sg.PPoint_One data = Singleton<SkyDataManager>.Instance.CreatePointData(1, new Vector2(localPoint.x, localPoint.y - base.transform.localPosition.y), 2, 120);
+            proto_sg.PPoint_One data = Singleton<SkyDataManager>.Instance.CreatePointData(1, new Vector2(localPoint.x, localPoint.y - transform.localPosition.y), 2, 120);
             Singleton<SkyDataManager>.Instance.AddLineData(LevelID, pLine_One);
             // The line must be added before its point, since AddPointData looks the line up by
             // pLine_One.ID.
             Singleton<SkyDataManager>.Instance.AddPointData(LevelID, pLine_One.ID, data);
             Singleton<SkyDataManager>.Instance.AddUsePointPosition(0, pLine_One.ID * 1000 + 1, new Vector2(data.pos.x, data.pos.y));
-            RightKey.SetActive(value: false);
+            RightKey.SetActive(false);
             Line(pLine_One.ID);
         }
 
         public void Btn_DeleteLevelOnClick()
         {
-            SecondaryTip.gameObject.SetActive(value: true);
+            SecondaryTip.SetActive(true);
         }
 
         public void Btn_SecondaryTipYesOnClick()
         {
-            SecondaryTip.gameObject.SetActive(value: false);
+            SecondaryTip.SetActive(false);
             int lvlID = int.Parse(InputFieldLevelID.text);
             // On success the editor falls back to level 0 and reloads it; on failure nothing is
             // reported.
@@ -272,7 +272,7 @@ namespace GameSkyLibrary
 
         public void Btn_SecondaryTipNoOnClick()
         {
-            SecondaryTip.gameObject.SetActive(value: false);
+            SecondaryTip.SetActive(false);
         }
 
         public void Btn_SaveData()
@@ -282,8 +282,8 @@ namespace GameSkyLibrary
 
         public void Btn_closeALLUIOnClick()
         {
-            ClickElement.SetActive(value: false);
-            RightKey.SetActive(value: false);
+            ClickElement.SetActive(false);
+            RightKey.SetActive(false);
         }
 
         /// <summary>
@@ -292,92 +292,92 @@ namespace GameSkyLibrary
         /// </summary>
         public void SaveData()
         {
-            // num tracks the lowest y reached by any obstacle, coin or line end; it starts at 0 so
-            // it is never positive and becomes the level length.
-            float num = 0f;
+            // lowestY tracks the lowest y reached by any obstacle, coin or line end; it starts at 0
+            // so it is never positive and becomes the level length.
+            float lowestY = 0f;
             proto_sg.PLevel_One pLevel_One = new proto_sg.PLevel_One();
             pLevel_One.ID = LevelID;
             pLevel_One.zhuangshi_all.Clear();
-            SkyZhuangShiItem[] componentsInChildren = GetComponentsInChildren<SkyZhuangShiItem>();
-            if (componentsInChildren != null)
+            SkyZhuangShiItem[] zhuangShis = GetComponentsInChildren<SkyZhuangShiItem>();
+            if (zhuangShis != null)
             {
-                for (int i = 0; i < componentsInChildren.Length; i++)
+                for (int i = 0; i < zhuangShis.Length; i++)
                 {
                     proto_sg.PZhuangShi item = new proto_sg.PZhuangShi
                     {
-                        ID = componentsInChildren[i].ResID,
+                        ID = zhuangShis[i].ResID,
                         pos = new proto_sg.PVector2
                         {
-                            x = componentsInChildren[i].transform.localPosition.x,
-                            y = componentsInChildren[i].transform.localPosition.y
+                            x = zhuangShis[i].transform.localPosition.x,
+                            y = zhuangShis[i].transform.localPosition.y
                         }
                     };
                     pLevel_One.zhuangshi_all.Add(item);
                 }
             }
             pLevel_One.element_all.Clear();
-            SkyObstacle[] componentsInChildren2 = GetComponentsInChildren<SkyObstacle>();
-            if (componentsInChildren2 != null)
+            SkyObstacle[] obstacles = GetComponentsInChildren<SkyObstacle>();
+            if (obstacles != null)
             {
-                for (int j = 0; j < componentsInChildren2.Length; j++)
+                for (int j = 0; j < obstacles.Length; j++)
                 {
-                    proto_sg.PElement item2 = new proto_sg.PElement
+                    proto_sg.PElement element = new proto_sg.PElement
                     {
                         ID = j + 1,
-                        Name = int.Parse(componentsInChildren2[j].gameObject.name),
+                        Name = int.Parse(obstacles[j].gameObject.name),
                         pos = new proto_sg.PVector2
                         {
-                            x = componentsInChildren2[j].transform.localPosition.x,
-                            y = componentsInChildren2[j].transform.localPosition.y
+                            x = obstacles[j].transform.localPosition.x,
+                            y = obstacles[j].transform.localPosition.y
                         },
-                        lineid = componentsInChildren2[j].LineID,
-                        pointid = componentsInChildren2[j].PointID,
+                        lineid = obstacles[j].LineID,
+                        pointid = obstacles[j].PointID,
                         rotation = new proto_sg.PVector3
                         {
-                            x = componentsInChildren2[j].transform.localEulerAngles.x,
-                            y = componentsInChildren2[j].transform.localEulerAngles.y,
-                            z = componentsInChildren2[j].transform.localEulerAngles.z
+                            x = obstacles[j].transform.localEulerAngles.x,
+                            y = obstacles[j].transform.localEulerAngles.y,
+                            z = obstacles[j].transform.localEulerAngles.z
                         }
                     };
-                    if (num > componentsInChildren2[j].transform.localPosition.y)
+                    if (lowestY > obstacles[j].transform.localPosition.y)
                     {
-                        num = componentsInChildren2[j].transform.localPosition.y;
+                        lowestY = obstacles[j].transform.localPosition.y;
                     }
-                    pLevel_One.element_all.Add(item2);
+                    pLevel_One.element_all.Add(element);
                 }
             }
             pLevel_One.gold_all.Clear();
-            SkyGoldItem[] componentsInChildren3 = GetComponentsInChildren<SkyGoldItem>();
-            if (componentsInChildren3 != null)
+            SkyGoldItem[] golds = GetComponentsInChildren<SkyGoldItem>();
+            if (golds != null)
             {
-                for (int k = 0; k < componentsInChildren3.Length; k++)
+                for (int k = 0; k < golds.Length; k++)
                 {
-                    proto_sg.PGold item3 = new proto_sg.PGold
+                    proto_sg.PGold gold = new proto_sg.PGold
                     {
                         ID = k + 1,
                         pos = new proto_sg.PVector2
                         {
-                            x = componentsInChildren3[k].transform.localPosition.x,
-                            y = componentsInChildren3[k].transform.localPosition.y
+                            x = golds[k].transform.localPosition.x,
+                            y = golds[k].transform.localPosition.y
                         },
-                        lineid = componentsInChildren3[k].LineID,
-                        pointid = componentsInChildren3[k].PointID
+                        lineid = golds[k].LineID,
+                        pointid = golds[k].PointID
                     };
-                    if (num > componentsInChildren3[k].transform.localPosition.y)
+                    if (lowestY > golds[k].transform.localPosition.y)
                     {
-                        num = componentsInChildren3[k].transform.localPosition.y;
+                        lowestY = golds[k].transform.localPosition.y;
                     }
-                    pLevel_One.gold_all.Add(item3);
+                    pLevel_One.gold_all.Add(gold);
                 }
             }
             pLevel_One.line_all.Clear();
-            SkyElementPoint[] componentsInChildren4 = GetComponentsInChildren<SkyElementPoint>();
+            SkyElementPoint[] points = GetComponentsInChildren<SkyElementPoint>();
             List<SkyElementPoint> list = new List<SkyElementPoint>();
-            if (componentsInChildren4 != null)
+            if (points != null)
             {
-                for (int l = 0; l < componentsInChildren4.Length; l++)
+                for (int l = 0; l < points.Length; l++)
                 {
-                    list.Add(componentsInChildren4[l]);
+                    list.Add(points[l]);
                 }
             }
             // Sorting relies on SkyElementPoint's comparer grouping points by LineID, since lines
@@ -385,19 +385,19 @@ namespace GameSkyLibrary
             list.Sort();
             // Throws when the level has no points, because element 0 is read without a length
             // check.
-            int num2 = list[0].LineID;
-            proto_sg.PLine_One pLine_One = new proto_sg.PLine_One { ID = num2 };
+            int lineID = list[0].LineID;
+            proto_sg.PLine_One pLine_One = new proto_sg.PLine_One { ID = lineID };
             for (int m = 0; m < list.Count; m++)
             {
                 SkyElementPoint skyElementPoint = list[m];
                 // Every point's segment end is checked; the end is found from Length and the
                 // angle in SkyGlobal.AngleAll, e.g. Length 120 at 180° gives an end 120 below.
-                float f = skyElementPoint.Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
-                float f2 = skyElementPoint.Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
-                Vector3 vector = new Vector3(0f - f + skyElementPoint.transform.localPosition.x, f2 + skyElementPoint.transform.localPosition.y, 0f);
-                if (num > vector.y)
+                float offsetX = skyElementPoint.Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                float offsetY = skyElementPoint.Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[skyElementPoint.Dir]);
+                Vector3 end = new Vector3(-offsetX + skyElementPoint.transform.localPosition.x, offsetY + skyElementPoint.transform.localPosition.y, 0f);
+                if (lowestY > end.y)
                 {
-                    num = vector.y;
+                    lowestY = end.y;
                 }
                 proto_sg.PPoint_One pPoint_One = new proto_sg.PPoint_One
                 {
@@ -415,17 +415,17 @@ namespace GameSkyLibrary
                 {
                     pPoint_One.gotopoints.Add(skyElementPoint.GotoPoint[n]);
                 }
-                if (num2 == skyElementPoint.LineID)
+                if (lineID == skyElementPoint.LineID)
                 {
                     pLine_One.points.Add(pPoint_One);
                 }
-                else if (num2 != skyElementPoint.LineID)
+                else
                 {
                     // When LineID changes, the finished line is stored and a new one begun with
                     // this point.
                     pLevel_One.line_all.Add(pLine_One);
-                    num2 = skyElementPoint.LineID;
-                    pLine_One = new proto_sg.PLine_One { ID = num2 };
+                    lineID = skyElementPoint.LineID;
+                    pLine_One = new proto_sg.PLine_One { ID = lineID };
                     pLine_One.points.Add(pPoint_One);
                 }
                 // The last line is flushed after the final point, since no later LineID change
@@ -435,7 +435,7 @@ namespace GameSkyLibrary
                     pLevel_One.line_all.Add(pLine_One);
                 }
             }
-            pLevel_One.length = num;
+            pLevel_One.length = lowestY;
             // Throws if the difficulty field is not a whole number, and nothing is saved.
             pLevel_One.difficulty = int.Parse(InputFieldDifficulty.text);
             Singleton<SkyDataManager>.Instance.SaveData(pLevel_One);
