@@ -91,7 +91,7 @@ namespace Host
             {
                 new GameObject("GameGlobal", typeof(GameGlobal));
                 GameObject camera = new GameObject("Main Camera", typeof(Camera), typeof(SkyMainCameraControl));
-                camera.transform.localPosition = SkyGlobal.GameStartPosstion;
+                camera.transform.localPosition = SkyGlobal.GameStartPosition;
 
                 Transform canvas = Node("Canvas", null, typeof(Canvas)).transform;
                 SkyBackgroundScript background = Node("Background", canvas, typeof(SkyBackgroundScript)).GetComponent<SkyBackgroundScript>();

@@ -17,8 +17,8 @@ public class GameUIManager : MonoBehaviour
     public GameObject shopASDGame;
 
     public GameObject UIJIangLi;
-    private UnityEngine.UI.Image m_JiangLiImage;
-    private UnityEngine.UI.Text m_jiangLiName;
+    private Image m_JiangLiImage;
+    private Text m_jiangLiName;
 
     public GameObject UIPingLun;
     public GameObject UIMain;
@@ -34,14 +34,14 @@ public class GameUIManager : MonoBehaviour
     {
         instance = this;
         Close();
-        UIMain.gameObject.SetActive(true);
+        UIMain.SetActive(true);
         uiCenterOnChild.onCenter += OnUICenterOnChild;
         shopGoldText = transform.Find("UIShop/Gold/Text").GetComponent<UINewText>();
         shopPlayer = transform.Find("UIShop/Items/Player").gameObject;
         shopPlayerIcon = transform.Find("UIShop/Items/Player/PlayerIcon").GetComponent<Image>();
         shopPlayerName = transform.Find("UIShop/Items/Player/Name").GetComponent<Text>();
-        m_JiangLiImage = transform.Find("UIJiangLi/PlayerIcon").GetComponent<UnityEngine.UI.Image>();
-        m_jiangLiName = transform.Find("UIJiangLi/Name").GetComponent<UnityEngine.UI.Text>();
+        m_JiangLiImage = transform.Find("UIJiangLi/PlayerIcon").GetComponent<Image>();
+        m_jiangLiName = transform.Find("UIJiangLi/Name").GetComponent<Text>();
         m_JinBiJiangLiGold = transform.Find("UIJinBiJiangLi/Gold/Value").GetComponent<UINewText>();
         if(Singleton<SkyGameDataManager>.Instance.GetNoneHeroID() == -1)
         {
@@ -56,27 +56,27 @@ public class GameUIManager : MonoBehaviour
     }
     private void Update()
     {
-        shopGoldText.text = Singleton<SkyGameDataManager>.Instance.GetMonty().ToString();
-        shopGoldText.transform.localPosition = new Vector3(335 - (Singleton<SkyGameDataManager>.Instance.GetMonty().ToString().Length - 1) * 7, shopGoldText.transform.localPosition.y,0);
+        shopGoldText.text = Singleton<SkyGameDataManager>.Instance.GetMoney().ToString();
+        shopGoldText.transform.localPosition = new Vector3(335 - (Singleton<SkyGameDataManager>.Instance.GetMoney().ToString().Length - 1) * 7, shopGoldText.transform.localPosition.y,0);
     }
     //关闭功能界面
     public  void Close()
     {
-        UIShop.gameObject.SetActive(false);
-        UIJIangLi.gameObject.SetActive(false);
-        UIPingLun.gameObject.SetActive(false);
-        UIMain.gameObject.SetActive(false);
+        UIShop.SetActive(false);
+        UIJIangLi.SetActive(false);
+        UIPingLun.SetActive(false);
+        UIMain.SetActive(false);
         UIJinBiJiangLi.SetActive(false);
     }
     public void Btn_PingLun_YesOnClick()
     {
         Close();
-        UIMain.gameObject.SetActive(true);
+        UIMain.SetActive(true);
     }
     public void Btn_PingLun_NoOnClick()
     {
         Close();
-        UIMain.gameObject.SetActive(true);
+        UIMain.SetActive(true);
     }
 
     public void Btn_JiangLi_YesOnClick()
@@ -84,7 +84,7 @@ public class GameUIManager : MonoBehaviour
         AudioSurceScript.Get(10005).Play();
         Close();
         SkyGameUI.Instance.isMainUI = true;
-        UIMain.gameObject.SetActive(true);
+        UIMain.SetActive(true);
     }
     #region 玩家商店
     //返回主界面
@@ -92,7 +92,7 @@ public class GameUIManager : MonoBehaviour
     {
         Close();
         SkyGameUI.Instance.isMainUI = true;
-        UIMain.gameObject.SetActive(true);
+        UIMain.SetActive(true);
         AudioSurceScript.Get(10004).Play();
     }
     //观看视频获得金币
@@ -129,12 +129,12 @@ public class GameUIManager : MonoBehaviour
         Close();
         SkyGameUI.Instance.isMainUI = false;
         OnUpdateBuyPlayer(Singleton<SkyGameDataManager>.Instance.GetBuyHeroID());
-        UIShop.gameObject.SetActive(true);
+        UIShop.SetActive(true);
     }
     public void Btn_Main_ChouJiangOnClick() 
     { 
         AudioSurceScript.Get(10006).Play();
-        if (Singleton<SkyGameDataManager>.Instance.GetMonty() >= 20000)
+        if (Singleton<SkyGameDataManager>.Instance.GetMoney() >= 20000)
         {
             SkyGameUI.Instance.isMainUI = false;
             int noneID = Singleton<SkyGameDataManager>.Instance.GetNoneHeroID();
@@ -145,9 +145,9 @@ public class GameUIManager : MonoBehaviour
                 m_JiangLiImage.SetNativeSize();
                 m_JiangLiImage.SetMaterialDirty();
                 m_jiangLiName.text = ConfigData.CFG_Sky_Hero[(uint)noneID].name;
-                UIJIangLi.gameObject.SetActive(true);
+                UIJIangLi.SetActive(true);
                 Singleton<SkyGameDataManager>.Instance.SetGold(-20000);
-                Singleton<SkyGameDataManager>.Instance.AddHeroID((int)noneID);
+                Singleton<SkyGameDataManager>.Instance.AddHeroID(noneID);
                 SkyGameUI.Instance.UpdateHero();
                 Singleton<SkyGameDataManager>.Instance.SaveData();
                 if(Singleton<SkyGameDataManager>.Instance.GetNoneHeroID() == -1)
@@ -165,11 +165,11 @@ public class GameUIManager : MonoBehaviour
     public void Btn_Main_LiBaoOnClick()
     {
         AudioSurceScript.Get(10005).Play();
-        double cd = SkyGlobal.AwardTime - (Utility.GetTimeStamp(true) - Singleton<SkyGameDataManager>.Instance.GetAwardStarTime());
+        double cd = SkyGlobal.AwardTime - (Utility.GetTimeStamp(true) - Singleton<SkyGameDataManager>.Instance.GetAwardStartTime());
         if (cd <= 0)
         {
             SkyGameUI.Instance.isMainUI = false;
-            Singleton<SkyGameDataManager>.Instance.SetAwareTime();
+            Singleton<SkyGameDataManager>.Instance.SetAwardTime();
             Close();
             int award = Random.Range(500, 1000);
             m_JinBiJiangLiGold.text = award.ToString();
@@ -235,7 +235,7 @@ public class GameUIManager : MonoBehaviour
                 m_JiangLiImage.SetNativeSize();
                 m_JiangLiImage.SetMaterialDirty();
                 m_jiangLiName.text = ConfigData.CFG_Sky_Hero[(uint)id].name;
-                UIJIangLi.gameObject.SetActive(true);
+                UIJIangLi.SetActive(true);
                 SkyGameUI.Instance.UpdateHero();
                 Singleton<SkyGameDataManager>.Instance.SaveData();
                 break;

@@ -22,17 +22,17 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
         }
     }
 
-    public double GetAwardStarTime()
+    public double GetAwardStartTime()
     {
         return m_skyGameData.awardStartTime;
     }
 
-    public int GetHigtScore()
+    public int GetHighScore()
     {
-        return m_skyGameData.hightScore;
+        return m_skyGameData.highScore;
     }
 
-    public int GetMonty()
+    public int GetMoney()
     {
         return m_skyGameData.money;
     }
@@ -92,7 +92,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
     {
         base.Init();
         m_skyGameData = new SkyGameData();
-        m_skyGameData.hightScore = PlayerPrefs.GetInt("High_Score");
+        m_skyGameData.highScore = PlayerPrefs.GetInt("High_Score");
         m_skyGameData.money = PlayerPrefs.GetInt("Has_Gold");
         m_skyGameData.isBuyCAD = PlayerPrefs.GetInt("QuGuangGao") == 1;
         m_skyGameData.currentHeroID = PlayerPrefs.GetInt("CurrentHeroID", m_skyGameData.currentHeroID);
@@ -129,7 +129,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
 
     public void SetHighScore(int score)
     {
-        m_skyGameData.hightScore = score;
+        m_skyGameData.highScore = score;
         SaveData();
     }
 
@@ -147,7 +147,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
         SaveData();
     }
 
-    public void SetAwareTime()
+    public void SetAwardTime()
     {
         // Not saved here; it is written on the next SaveData call.
         m_skyGameData.awardStartTime = ((TimeSpan)(DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds;
@@ -155,7 +155,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
 
     public void SaveData()
     {
-        PlayerPrefs.SetInt("High_Score", m_skyGameData.hightScore);
+        PlayerPrefs.SetInt("High_Score", m_skyGameData.highScore);
         PlayerPrefs.SetInt("Has_Gold", m_skyGameData.money);
         PlayerPrefs.SetInt("QuGuangGao", m_skyGameData.isBuyCAD ? 1 : 0);
         PlayerPrefs.SetString("Award_Start_Time", m_skyGameData.awardStartTime.ToString());
@@ -181,7 +181,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
 public class SkyGameData
 {
     // 最高分数
-    public int hightScore;
+    public int highScore;
     // 金币
     public int money;
     public List<int> heroIDs;
@@ -203,7 +203,7 @@ public class SkyGameData
 
     public void Clone(SkyData skyData)
     {
-        hightScore = skyData.high_score;
+        highScore = skyData.high_score;
         money = skyData.has_golds;
         heroIDs = new List<int>();
         for (int i = 0; i < skyData.has_playerID.Count; i++)

@@ -33,7 +33,7 @@ public class SkyMergePointItem : MonoBehaviour, IPooledMonoBehaviour
             return;
         }
 
-        var skyPlayer = coll.gameObject.GetComponentInParent<GameSkyLibrary.SkyPlayer>();
+        var skyPlayer = coll.gameObject.GetComponentInParent<SkyPlayer>();
 
         if (skyPlayer != null)
         {

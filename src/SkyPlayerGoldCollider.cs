@@ -14,7 +14,7 @@ public class SkyPlayerGoldCollider : MonoBehaviour
     {
         // The gold collider sits on a child, so the lookup starts from the parent of the touched
         // object.
-        var skyGoldItem = coll.transform.parent.transform.GetComponentInParent<SkyGoldItem>();
+        var skyGoldItem = coll.transform.parent.GetComponentInParent<SkyGoldItem>();
 
         if (skyGoldItem != null)
         {

@@ -63,15 +63,15 @@ public class SkySceneManager : MonoSingleton<SkySceneManager>
         {
             // The int overload of Random.Range excludes its maximum, so this only ever yields
             // 99001 or 99002.
-            int m_randomResId = UnityEngine.Random.Range(99001, 99003);
+            int randomResId = UnityEngine.Random.Range(99001, 99003);
             Vector3 pos = new Vector3(UnityEngine.Random.Range(-320f, 320f), UnityEngine.Random.Range(m_randomPos, m_randomPos - 1920), 0);
-            GameObject cloud = Singleton<GameObjectPool>.Instance.GetGameObject("GameSky/Scene/" + m_randomResId.ToString(), ResourceLibrary.ResourceType.GameSky);
+            GameObject cloud = Singleton<GameObjectPool>.Instance.GetGameObject("GameSky/Scene/" + randomResId.ToString(), ResourceLibrary.ResourceType.GameSky);
 
             if (cloud != null)
             {
                 cloud.transform.localPosition = pos;
                 SkyCloudScript script = Singleton<GameObjectPool>.Instance.GetCachedComponent<SkyCloudScript>(cloud, false);
-                script.resID = m_randomResId;
+                script.resID = randomResId;
                 script.SetColor();
                 m_clouds.Add(cloud);
             }

@@ -168,7 +168,7 @@ public class StarsEngine
     /// <summary>
     /// 结束骑动(方式一)
     /// </summary>
-    public void RemoveDirve(IStarsForce isf)
+    public void RemoveDrive(IStarsForce isf)
     {
         RemoveDriveMethod(isf.Revolve);
         if (starsEngineMap.ContainsKey(isf) && starsEngineMap[isf] == this)
@@ -401,7 +401,7 @@ public class StarsEngine
         if (starsEngineMap.ContainsKey(isf))
         {
             StarsEngine stars = starsEngineMap[isf];
-            stars.RemoveDirve(isf);
+            stars.RemoveDrive(isf);
         }
     }
     /// <summary>

@@ -37,10 +37,10 @@ public class TipSystem : Singleton<TipSystem>
         Text text = tipObject.transform.Find("Panel/Text").GetComponent<Text>();
         text.text = str;
 
-        UIAnimationScript tipAnimation = tipObject.gameObject.GetComponent<UIAnimationScript>();
+        UIAnimationScript tipAnimation = tipObject.GetComponent<UIAnimationScript>();
         tipAnimation.SetAnimationEvent(UIAnimatorEventType.AnimatorEnd, UIEventID.UIForm_Tip_Close, new UIEventParams());
         tipAnimation.Initialize(null);
-        tipAnimation.PlayAniamtion("FadeIn", true);
+        tipAnimation.PlayAnimation("FadeIn", true);
 
         // Each call takes its own pooled object, so several tips can be on screen at once. Each is
         // recycled once after 3000 ms, whether or not the fade has finished.

@@ -186,18 +186,17 @@ public class UIAniamtorScript : MonoBehaviour
 
         if (m_currentAnimationCurve_y != null)
         {
-            Vector3 vector3 = Vector3.zero;
-            vector3 = new Vector3(vector3.x, m_currentAnimationCurve_y.Evaluate(m_currentCurveTime), 0);
-            m_lastCurrentPos = vector3;
+            Vector3 curveOffset = new Vector3(0f, m_currentAnimationCurve_y.Evaluate(m_currentCurveTime), 0);
+            m_lastCurrentPos = curveOffset;
             // If the summed height would go below zero, the base offset is dropped and the curve
             // value is used alone.
-            if ((m_currentPos + vector3).y < 0)
+            if ((m_currentPos + curveOffset).y < 0)
             {
-                transform.localPosition = vector3;
+                transform.localPosition = curveOffset;
             }
             else
             {
-                transform.localPosition = m_currentPos + vector3;
+                transform.localPosition = m_currentPos + curveOffset;
             }
         }
 

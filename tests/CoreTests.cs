@@ -280,8 +280,8 @@ namespace Tests
                 Host.Scenes.Start(Host.Scenes.DefaultDataPath(), prefs, 1);
                 SkyGameDataManager data = Singleton<SkyGameDataManager>.Instance;
                 data.Init();
-                Assert.Equal(0, data.GetMonty());
-                Assert.Equal(0, data.GetHigtScore());
+                Assert.Equal(0, data.GetMoney());
+                Assert.Equal(0, data.GetHighScore());
                 Assert.True(data.IsHasHero(10001));
                 Assert.False(data.IsHasHero(10003));
                 Assert.Equal(10001u, data.GetCurrentHeroID());
@@ -291,20 +291,20 @@ namespace Tests
                 data.AddHeroID(10003);
                 data.AddHeroID(10006);
                 data.SetCurrentHeroID(10003);
-                data.SetAwareTime();
-                double award = data.GetAwardStarTime();
+                data.SetAwardTime();
+                double award = data.GetAwardStartTime();
                 data.SaveData();
 
                 Host.Scenes.Start(Host.Scenes.DefaultDataPath(), prefs, 1);
                 data = Singleton<SkyGameDataManager>.Instance;
                 data.Init();
 
-                Assert.Equal(300, data.GetMonty());
-                Assert.Equal(42, data.GetHigtScore());
+                Assert.Equal(300, data.GetMoney());
+                Assert.Equal(42, data.GetHighScore());
                 Assert.True(data.IsHasHero(10001) && data.IsHasHero(10003) && data.IsHasHero(10006));
                 Assert.False(data.IsHasHero(10002));
                 Assert.Equal(10003u, data.GetCurrentHeroID());
-                Assert.Equal(award, data.GetAwardStarTime());
+                Assert.Equal(award, data.GetAwardStartTime());
             }
             finally
             {

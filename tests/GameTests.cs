@@ -176,7 +176,7 @@ namespace Tests
                 Assert.Equal(30f - 30 * SkyMain.Instance.speed * EngineLoop.FrameTime, Hero.transform.localPosition.y, 2);
 
                 play.Run("frames 850");
-                int best = Singleton<SkyGameDataManager>.Instance.GetHigtScore();
+                int best = Singleton<SkyGameDataManager>.Instance.GetHighScore();
                 Assert.True(best > 0);
                 string menu = play.Run("click Btn_End_Return_OnClick", "show");
                 Assert.Contains("MainPanel/Best/Text: " + best + "\n", menu);

@@ -93,7 +93,7 @@ namespace Tests
                 play.Run("click Btn_End_FuHuo_OnClick", "frames 460");
                 Assert.Equal(GameSkyState.End, SkyGlobal.S_GameSkyState);
                 // Each coin adds one to score and one to gold; the score goes on over the revival.
-                Assert.Equal(SkyGlobal.Score, Data.GetMonty());
+                Assert.Equal(SkyGlobal.Score, Data.GetMoney());
             }
         }
 
@@ -121,7 +121,7 @@ namespace Tests
             {
                 Assert.DoesNotContain("MainPanel/Button/Text", play.Run("show"));
                 play.Run("click Btn_Main_LiBaoOnClick", "frames 1");
-                int award = Data.GetMonty();
+                int award = Data.GetMoney();
                 Assert.InRange(award, 500, 999);
                 Assert.Contains("UIJinBiJiangLi/Gold/Value: " + award, play.Run("show"));
                 play.Run("click Btn_JiangLi_YesOnClick", "frames 1");
@@ -129,7 +129,7 @@ namespace Tests
 
                 play.Run("click Btn_Main_LiBaoOnClick", "frames 1");
                 Assert.Contains("Panel/Text: 等待冷却", play.Run("show"));
-                Assert.Equal(award, Data.GetMonty());
+                Assert.Equal(award, Data.GetMoney());
                 Assert.False(GameUIManager.instance.UIJinBiJiangLi.activeSelf);
 
                 string countdown = Regex.Match(play.Run("show"), "MainPanel/Button/Text: (.*)").Groups[1].Value;
@@ -141,7 +141,7 @@ namespace Tests
 
                 play.Open("game");
                 play.Run("click Btn_Main_LiBaoOnClick", "frames 1");
-                Assert.Equal(award, Data.GetMonty());
+                Assert.Equal(award, Data.GetMoney());
             }
         }
 
@@ -154,7 +154,7 @@ namespace Tests
                 Data.SetGold(19999);
                 play.Run("click Btn_Main_ChouJiangOnClick", "frames 1");
                 Assert.Contains("Panel/Text: 金币不足", play.Run("show"));
-                Assert.Equal(19999, Data.GetMonty());
+                Assert.Equal(19999, Data.GetMoney());
                 Assert.Single(heroes, h => Data.IsHasHero((int)h));
 
                 Data.SetGold(-19999);
@@ -166,7 +166,7 @@ namespace Tests
                     play.Run("click Btn_Main_ChouJiangOnClick", "frames 1");
                     uint hero = heroes.Single(h => Data.IsHasHero((int)h) && !owned.Contains(h));
                     Assert.NotEqual(10006u, hero);
-                    Assert.Equal((3 - i) * 20000 + 1234, Data.GetMonty());
+                    Assert.Equal((3 - i) * 20000 + 1234, Data.GetMoney());
                     Assert.Contains("UIJiangLi/Name: " + ConfigData.CFG_Sky_Hero[hero].name, play.Run("show"));
                     play.Run("click Btn_JiangLi_YesOnClick", "frames 1");
                     Assert.Equal(ConfigData.CFG_Sky_Hero[hero].res, CarouselSprite(play, hero));
@@ -175,7 +175,7 @@ namespace Tests
                 }
                 Data.SetGold(20000);
                 play.Run("click Btn_Main_ChouJiangOnClick", "frames 1");
-                Assert.Equal(21234, Data.GetMonty());
+                Assert.Equal(21234, Data.GetMoney());
                 Assert.False(Data.IsHasHero(10006));
 
                 play.Open("game");
@@ -197,10 +197,10 @@ namespace Tests
                 Assert.Contains("Items/Player/PlayerIcon: [" + ConfigData.CFG_Sky_Hero[10006].res + "]", play.Run("show"));
 
                 play.Run("click Btn_Shop_BuySADOnClick", "frames 2");
-                Assert.Equal(1000, Data.GetMonty());
+                Assert.Equal(1000, Data.GetMoney());
 
                 play.Run("click Btn_Shop_BuyGoldOnClick", "click Btn_Shop_BuyHeroOnClick", "frames 2");
-                Assert.Equal(1000, Data.GetMonty());
+                Assert.Equal(1000, Data.GetMoney());
                 Assert.False(Data.IsHasHero(10006));
                 Assert.False(ui.UIJinBiJiangLi.activeSelf);
                 Assert.False(ui.UIJIangLi.activeSelf);
@@ -211,16 +211,16 @@ namespace Tests
                 play.Run("click Btn_Main_AddOnClick");
                 ASCSDKInterface.Instance.PayAnswer = ASCSDK.CallBackStatus.Success;
                 play.Run("click Btn_Shop_BuyGoldOnClick");
-                Assert.Equal(0, Data.GetMonty());
+                Assert.Equal(0, Data.GetMoney());
                 play.Run("frames 2");
-                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMonty());
+                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMoney());
                 Assert.True(ui.UIJinBiJiangLi.activeSelf);
 
                 play.Run("click Btn_Shop_BuyHeroOnClick", "frames 2");
                 Assert.True(Data.IsHasHero(10006));
                 Assert.True(ui.UIJIangLi.activeSelf);
                 Assert.False(ui.shopPlayer.activeSelf);
-                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMonty());
+                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMoney());
 
                 play.Run("click Btn_Shop_ReturnOnClick", "frames 1");
                 Assert.False(ui.UIShop.activeSelf);
@@ -248,7 +248,7 @@ namespace Tests
                 play.Run("click Btn_Main_AddOnClick", "click Btn_Shop_BuyGoldOnClick", "frames 2");
                 ASCSDKInterface.Instance.PayAnswer = ASCSDK.CallBackStatus.Success;
                 play.Run("click Btn_Shop_BuyGoldOnClick", "frames 2");
-                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMonty());
+                Assert.Equal(ConfigData.CFG_Sky_Pay[10001].gold, Data.GetMoney());
             }
         }
 

@@ -55,8 +55,8 @@ namespace GameSkyLibrary
                 UseParentResMap = new Dictionary<string, Transform>();
                 foreach (var item in GameConfigData.ConfigData.CFG_Sky_Game)
                 {
-                    GameObject SkyFood = new GameObject(item.Value.res);
-                    UseParentResMap.Add(item.Value.res, SkyFood.transform);
+                    GameObject holder = new GameObject(item.Value.res);
+                    UseParentResMap.Add(item.Value.res, holder.transform);
                     UseParentResMap[item.Value.res].parent = canvasScene;
                     UseParentResMap[item.Value.res].localPosition = Vector3.zero;
                 }
@@ -174,8 +174,8 @@ namespace GameSkyLibrary
                 m_allUseLevelID.Clear();
                 // Slot 1 is reserved for the start level, and it records level ID 0.
                 m_allUseLevelID.Add(1, 0);
-                int startIndex = 0;
-                return m_allLevelData[startIndex];
+                int startLevelID = 0;
+                return m_allLevelData[startLevelID];
             }
             return default(PLevel_One);
         }
@@ -228,8 +228,8 @@ namespace GameSkyLibrary
                     }
                 } 
 
-                int _randomArray = UnityEngine.Random.Range(0, m_diffLevelID[_diff].Count);
-                int _ID = m_diffLevelID[_diff][_randomArray];
+                int _randomIndex = UnityEngine.Random.Range(0, m_diffLevelID[_diff].Count);
+                int _ID = m_diffLevelID[_diff][_randomIndex];
 
                 // Each level number may be registered only once, or Dictionary.Add throws.
                 m_allUseLevelID.Add(number, _ID);
@@ -315,14 +315,14 @@ namespace GameSkyLibrary
         {
             //创建一个新的Line
             PLine_One Line = new PLine_One();
-            int time = 1;
+            int lineID = 1;
             // This picks the smallest free line ID from 1 up. For example, with lines 1 and 3 it
             // returns 2.
-            for (; m_allLevelToLineData[levelID].ContainsKey(time); )
+            for (; m_allLevelToLineData[levelID].ContainsKey(lineID); )
             {
-                time++;
+                lineID++;
             }
-            Line.ID = time;
+            Line.ID = lineID;
             return Line;
         }
 
@@ -340,14 +340,14 @@ namespace GameSkyLibrary
 
         public bool DeleteLevel(int levelID)//地图删除
         {
-            int Level= m_pskyLevelData.level_all.FindIndex((PLevel_One l) =>
+            int index = m_pskyLevelData.level_all.FindIndex((PLevel_One l) =>
             {
                 return l.ID == levelID;
             });
             // A level created but never saved is not in level_all; the rebuild below drops it.
-            if (Level >= 0)
+            if (index >= 0)
             {
-                m_pskyLevelData.level_all.RemoveAt(Level);
+                m_pskyLevelData.level_all.RemoveAt(index);
             }
 
             // All indexes are rebuilt from level_all, and then the file under Assets/Resources is
@@ -496,7 +496,7 @@ namespace GameSkyLibrary
             PLevel_One level = GetLevelOneData(levelID);
             return level.element_all;
         }
-        public List<PZhuangShi> GetAllZhangShi(int levelID)
+        public List<PZhuangShi> GetAllZhuangShi(int levelID)
         {
             PLevel_One level = GetLevelOneData(levelID);
             return level.zhuangshi_all;

@@ -1,5 +1,4 @@
 using GameConfigData;
-using GameSkyLibrary;
 using ResourceLibrary;
 using System.Collections.Generic;
 using UnityEngine;
@@ -97,15 +96,15 @@ namespace GameSkyLibrary
                 }
             }
             // Vertical input scrolls the editor view 80 units per frame; y is clamped so it never
-            // goes below -GameStartPosstion.y (640), and x and z are zeroed after every move.
+            // goes below -GameStartPosition.y (640), and x and z are zeroed after every move.
             if (Input.GetAxis("Vertical") != 0f)
             {
                 transform.Translate(0f, -Input.GetAxis("Vertical") * 80f, 0f);
-                // On clamp the whole vector is set to -GameStartPosstion, but the next line resets
+                // On clamp the whole vector is set to -GameStartPosition, but the next line resets
                 // x and z, so only y = 640 survives.
-                if (transform.localPosition.y < -SkyGlobal.GameStartPosstion.y)
+                if (transform.localPosition.y < -SkyGlobal.GameStartPosition.y)
                 {
-                    transform.localPosition = -SkyGlobal.GameStartPosstion;
+                    transform.localPosition = -SkyGlobal.GameStartPosition;
                 }
                 transform.localPosition = new Vector3(0f, transform.localPosition.y, 0f);
             }
@@ -167,12 +166,12 @@ namespace GameSkyLibrary
 
         private void ZhuangShi()
         {
-            List<proto_sg.PZhuangShi> allZhangShi = Singleton<SkyDataManager>.Instance.GetAllZhangShi(LevelID);
-            for (int i = 0; i < allZhangShi.Count; i++)
+            List<proto_sg.PZhuangShi> allZhuangShi = Singleton<SkyDataManager>.Instance.GetAllZhuangShi(LevelID);
+            for (int i = 0; i < allZhuangShi.Count; i++)
             {
                 GameObject zhuangShi = SkyZhuangShiItem.Get();
                 zhuangShi.transform.SetParent(Singleton<SkyDataManager>.Instance.UseParentResMap["30007"]);
-                zhuangShi.transform.localPosition = new Vector3(allZhangShi[i].pos.x, allZhangShi[i].pos.y, 0f);
+                zhuangShi.transform.localPosition = new Vector3(allZhuangShi[i].pos.x, allZhuangShi[i].pos.y, 0f);
                 m_zhuangShis.Add(zhuangShi);
             }
         }

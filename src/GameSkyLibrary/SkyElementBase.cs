@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UGUILibrary;
-using GameSkyLibrary;
 namespace GameSkyLibrary
 {
     public class SkyElementBase : UIEventScript ,ISkyElement

@@ -14,7 +14,7 @@ namespace GameSkyLibrary
         protected Transform m_parent;
         protected Transform m_useParent;
         protected string m_name;
-        protected int m_defauleCreteCount = 30;
+        protected int m_defaultCreateCount = 30;
 
         protected List<SkyElementBase> m_itemPoolAll = new List<SkyElementBase>();
         protected List<SkyElementBase> m_usedItemMap = new List<SkyElementBase>();
@@ -55,13 +55,13 @@ namespace GameSkyLibrary
 
         protected virtual SkyElementBase Create(int id = 0)
         {
-            GameObject gameObject = UnityEngine.Object.Instantiate(m_prefabItem, Vector3.zero, Quaternion.identity, m_parent) as GameObject;
-            gameObject.gameObject.SetActive(false);
+            GameObject item = UnityEngine.Object.Instantiate(m_prefabItem, Vector3.zero, Quaternion.identity, m_parent) as GameObject;
+            item.SetActive(false);
             // The count includes both idle and used elements, so names are numbered 1, 2, 3 and so
             // on across the whole pool.
             int count = m_itemPoolAll.Count + 1 + m_usedItemMap.Count;
-            gameObject.name = m_name + count.ToString();
-            SkyElementBase skyElementScript = gameObject.GetComponent<SkyElementBase>();
+            item.name = m_name + count.ToString();
+            SkyElementBase skyElementScript = item.GetComponent<SkyElementBase>();
             skyElementScript.isRecycle = false;
             if (id > 0) {
                 skyElementScript.Init(id);

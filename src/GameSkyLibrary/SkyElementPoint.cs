@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using GameSkyLibrary;
 using UGUILibrary;
 using ResourceLibrary;
 using proto_sg;
@@ -97,10 +96,6 @@ namespace GameSkyLibrary
 		{
 			// Gold is placed along the direction (-sin, cos) of the angle, i.e. the direction
 			// turned 90 degrees.
-			float changeY = Length * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
-			float changeX = Length * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
-			Vector3 tempPos = new Vector3(-(changeY / 2), changeX / 2, 0);
-
 			// The coin count is length divided by spacing with the rest dropped, e.g. 250 / 100
 			// gives 2 coins; the pool is grown or shrunk to exactly that count.
 			int goldcount = (int)(Length / SkyGlobal.S_GOLDINTERVAL);
@@ -118,12 +113,12 @@ namespace GameSkyLibrary
 			}
 			for (int i = 0; i < goldcount; i++)
 			{
-				changeY = SkyGlobal.S_GOLDINTERVAL * i * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
-				changeX = SkyGlobal.S_GOLDINTERVAL * i * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
+				float changeX = SkyGlobal.S_GOLDINTERVAL * i * Mathf.Sin(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
+				float changeY = SkyGlobal.S_GOLDINTERVAL * i * Mathf.Cos(Mathf.Deg2Rad * SkyGlobal.AngleAll[Dir]);
 				// Rounding keeps coins on whole units.
 				changeX = Mathf.Round(changeX);
 				changeY = Mathf.Round(changeY);
-				Vector2 position = new Vector3(-changeY, changeX) + transform.localPosition;
+				Vector2 position = new Vector3(-changeX, changeY) + transform.localPosition;
 				m_goldItems[i].transform.localPosition = position;
 			}
 		}
@@ -140,7 +135,7 @@ namespace GameSkyLibrary
 				}
 				else
 				{
-					m_heBingItem.gameObject.SetActive(true);
+					m_heBingItem.SetActive(true);
 				}
 				m_heBingItem.transform.localPosition = transform.localPosition;
 			}
@@ -148,7 +143,7 @@ namespace GameSkyLibrary
 			{
 				if (m_heBingItem != null)
 				{
-					m_heBingItem.gameObject.SetActive(false);
+					m_heBingItem.SetActive(false);
 				}
 			}
 		}

@@ -1,5 +1,4 @@
 using GameConfigData;
-using GameSkyLibrary;
 using ResourceLibrary;
 using System;
 using System.Collections.Generic;
@@ -56,17 +55,17 @@ namespace GameSkyLibrary
         private void Awake()
         {
             Instance = this;
-            m_mainUI = base.transform.Find("MainPanel").gameObject;
-            m_newTextMainBestScore = base.transform.Find("MainPanel/Best/Text").GetComponent<UINewText>();
-            m_textMainName = base.transform.Find("MainPanel/Name").GetComponent<Text>();
-            m_newTextMainGold = base.transform.Find("MainPanel/Gold/Gold").GetComponent<UINewText>();
-            m_awardTime = base.transform.Find("MainPanel/Button/Text").GetComponent<Text>();
-            m_heroContentParent = base.transform.Find("MainPanel/Scroll View/Viewport/Content");
-            m_gameingUI = base.transform.Find("Gameing").gameObject;
-            m_newTextGameingScore = base.transform.Find("Gameing/ScoreTxt").GetComponent<UINewText>();
-            m_endUI = base.transform.Find("End").gameObject;
-            m_newTextEndScore = base.transform.Find("End/Score").GetComponent<UINewText>();
-            m_newTextEndGold = base.transform.Find("End/Gold").GetComponent<UINewText>();
+            m_mainUI = transform.Find("MainPanel").gameObject;
+            m_newTextMainBestScore = transform.Find("MainPanel/Best/Text").GetComponent<UINewText>();
+            m_textMainName = transform.Find("MainPanel/Name").GetComponent<Text>();
+            m_newTextMainGold = transform.Find("MainPanel/Gold/Gold").GetComponent<UINewText>();
+            m_awardTime = transform.Find("MainPanel/Button/Text").GetComponent<Text>();
+            m_heroContentParent = transform.Find("MainPanel/Scroll View/Viewport/Content");
+            m_gameingUI = transform.Find("Gameing").gameObject;
+            m_newTextGameingScore = transform.Find("Gameing/ScoreTxt").GetComponent<UINewText>();
+            m_endUI = transform.Find("End").gameObject;
+            m_newTextEndScore = transform.Find("End/Score").GetComponent<UINewText>();
+            m_newTextEndGold = transform.Find("End/Gold").GetComponent<UINewText>();
 
             Singleton<EventRouter>.Instance.AddEventHandler("IsHasAllHero", IsHasAllHero);
         }
@@ -93,31 +92,31 @@ namespace GameSkyLibrary
             m_newTextGameingScore.text = SkyGlobal.Score.ToString();
             // Seconds left on the free reward: AwardTime minus time elapsed since the stored
             // start, e.g. 14400 - 3600 = 10800 s left.
-            double num = SkyGlobal.AwardTime - (Utility.GetTimeStamp(true) - Singleton<SkyGameDataManager>.Instance.GetAwardStarTime());
-            m_awardTime.gameObject.SetActive(num > 0);
-            m_awardTime.text = Utility.GetSecondString((int)num);
+            double secondsLeft = SkyGlobal.AwardTime - (Utility.GetTimeStamp(true) - Singleton<SkyGameDataManager>.Instance.GetAwardStartTime());
+            m_awardTime.gameObject.SetActive(secondsLeft > 0);
+            m_awardTime.text = Utility.GetSecondString((int)secondsLeft);
             // When the timer runs out the button plays its scale animation; otherwise its scale is
             // reset.
-            if(num <= 0)
+            if(secondsLeft <= 0)
             {
-                BtnWawrdUIAnimationScript.PlayAniamtion("BtnScale", false);
+                BtnWawrdUIAnimationScript.PlayAnimation("BtnScale", false);
             }
             else
             {
                 BtnWawrdUIAnimationScript.transform.localScale = Vector3.one;
             }
-            m_newTextMainGold.text = Singleton<SkyGameDataManager>.Instance.GetMonty().ToString();
+            m_newTextMainGold.text = Singleton<SkyGameDataManager>.Instance.GetMoney().ToString();
             // Shifts the coin text left by 7 units per extra digit so it stays right-aligned, e.g.
             // 1000 gives 230 - 21 = 209.
-            m_newTextMainGold.transform.localPosition = new Vector3(230 - (Singleton<SkyGameDataManager>.Instance.GetMonty().ToString().Length - 1) * 7, 0, 0);
+            m_newTextMainGold.transform.localPosition = new Vector3(230 - (Singleton<SkyGameDataManager>.Instance.GetMoney().ToString().Length - 1) * 7, 0, 0);
 
-            m_newTextEndGold.text = Singleton<SkyGameDataManager>.Instance.GetMonty().ToString();
-            m_newTextEndGold.transform.localPosition = new Vector3(230 - (Singleton<SkyGameDataManager>.Instance.GetMonty().ToString().Length - 1) * 7, m_newTextEndGold.transform.localPosition.y, 0);
+            m_newTextEndGold.text = Singleton<SkyGameDataManager>.Instance.GetMoney().ToString();
+            m_newTextEndGold.transform.localPosition = new Vector3(230 - (Singleton<SkyGameDataManager>.Instance.GetMoney().ToString().Length - 1) * 7, m_newTextEndGold.transform.localPosition.y, 0);
         }
 
         public void MainPanel()
         {
-            m_newTextMainBestScore.text = Singleton<SkyGameDataManager>.Instance.GetHigtScore().ToString();
+            m_newTextMainBestScore.text = Singleton<SkyGameDataManager>.Instance.GetHighScore().ToString();
             m_mainUI.SetActive(true);
             m_endUI.SetActive(false);
             m_gameingUI.SetActive(false);
@@ -126,7 +125,7 @@ namespace GameSkyLibrary
 
         public void GameStart()
         {
-            Camera.main.transform.localPosition = SkyGlobal.GameStartPosstion;
+            Camera.main.transform.localPosition = SkyGlobal.GameStartPosition;
             m_endUI.SetActive(false);
             m_mainUI.SetActive(false);
             m_gameingUI.SetActive(true);
@@ -236,22 +235,22 @@ namespace GameSkyLibrary
             // Pooled items are recycled first so repeated calls do not stack duplicate entries.
             foreach (var hero in ConfigData.CFG_Sky_Hero)
             {
-                GameObject gameObject = Singleton<GameObjectPool>.Instance.GetGameObject("GameSky/MainHeroItem", ResourceType.GameSky);
-                gameObject.transform.SetParent(m_heroContentParent);
-                gameObject.name = hero.Value.ID.ToString();
-                gameObject.transform.localScale = Vector3.one;
-                gameObject.transform.Find("Image").gameObject.SetActive(true);
-                m_heroContents.Add(gameObject);
+                GameObject heroItem = Singleton<GameObjectPool>.Instance.GetGameObject("GameSky/MainHeroItem", ResourceType.GameSky);
+                heroItem.transform.SetParent(m_heroContentParent);
+                heroItem.name = hero.Value.ID.ToString();
+                heroItem.transform.localScale = Vector3.one;
+                heroItem.transform.Find("Image").gameObject.SetActive(true);
+                m_heroContents.Add(heroItem);
                 if (!Singleton<SkyGameDataManager>.Instance.IsHasHero(hero.Value.ID))
                 {
                     // Heroes not owned show the locked sprite "10000".
-                    gameObject.GetComponentInChildren<Image>().SetSprite("10000", true);
+                    heroItem.GetComponentInChildren<Image>().SetSprite("10000", true);
                 }
                 else
                 {
-                    gameObject.GetComponentInChildren<Image>().SetSprite(hero.Value.res, false);
+                    heroItem.GetComponentInChildren<Image>().SetSprite(hero.Value.res, false);
                 }
-                gameObject.transform.GetComponentInChildren<Image>().SetNativeSize();
+                heroItem.transform.GetComponentInChildren<Image>().SetNativeSize();
             }
             // The three items added after StartAwake have their image hidden; they act as spacing
             // at the carousel's end.

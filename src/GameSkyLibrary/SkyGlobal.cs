@@ -12,14 +12,14 @@ namespace GameSkyLibrary
 
         public static Vector3 PlayerDeadPosition;
 
-        public static int LineDafauleCreta = 20;
+        public static int LineDefaultCreate = 20;
 
         public static float PI = 3.1415925f;
 
         public static float S_GOLDINTERVAL = 40f;
 
         /// <summary>
-        /// Indexed by a point's Dir; index 0 is unused (-1), and the labels in AngleArrary use the
+        /// Indexed by a point's Dir; index 0 is unused (-1), and the labels in AngleArray use the
         /// same indexes.
         /// </summary>
         public static float[] AngleAll = new float[6]
@@ -32,7 +32,7 @@ namespace GameSkyLibrary
             420f
         };
 
-        public static string[] AngleArrary = new string[6]
+        public static string[] AngleArray = new string[6]
         {
             "-1",
             "左下",
@@ -47,7 +47,7 @@ namespace GameSkyLibrary
         /// <summary>
         /// The camera's start position; the editor uses its y (-640) as the scroll limit.
         /// </summary>
-        public static Vector3 GameStartPosstion = new Vector3(0f, -640f, -998f);
+        public static Vector3 GameStartPosition = new Vector3(0f, -640f, -998f);
 
         public static int Score = 0;
 

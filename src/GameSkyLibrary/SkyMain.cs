@@ -217,7 +217,7 @@ namespace GameSkyLibrary
                 SkyGlobal.S_GameSkyState = GameSkyState.End;
                 // The high score is overwritten only when it is beaten. Gold is written every
                 // time and then counts afresh, so a revived run banks only what it adds.
-                if (SkyGlobal.Score > Singleton<SkyGameDataManager>.Instance.GetHigtScore())
+                if (SkyGlobal.Score > Singleton<SkyGameDataManager>.Instance.GetHighScore())
                 {
                     Singleton<SkyGameDataManager>.Instance.SetHighScore(SkyGlobal.Score);
                 }

@@ -1,14 +1,16 @@
+using UnityEngine;
+
 namespace GameSkyLibrary
 {
     /// <summary>
     /// Moves the camera down to follow the lowest surviving player.
     /// </summary>
-    public class SkyMainCameraControl : UnityEngine.MonoBehaviour
+    public class SkyMainCameraControl : MonoBehaviour
     {
         public static SkyMainCameraControl Instance;
         private float m_lowestPosition;
         private float m_speed = 4f;
-        public UnityEngine.Vector3 Direction = new UnityEngine.Vector3(0f, -1f, 0f);
+        public Vector3 Direction = new Vector3(0f, -1f, 0f);
         public static bool isMove = true;
 
         private void Awake()
@@ -22,7 +24,7 @@ namespace GameSkyLibrary
 
         private void Update()
         {
-            if (GameSkyLibrary.SkyGlobal.S_GameSkyState == GameSkyState.Playing)
+            if (SkyGlobal.S_GameSkyState == GameSkyState.Playing)
             {
                 this.m_lowestPosition = SkyMain.Instance.GetLowestPosition();
                 // No following until the target is below -320, which includes the no-survivor
@@ -31,15 +33,15 @@ namespace GameSkyLibrary
                 {
                     // When the target is above the camera, it keeps descending at speed / 4 per
                     // second. Neither branch ever raises the camera.
-                    if (this.m_lowestPosition > base.transform.localPosition.y)
+                    if (this.m_lowestPosition > transform.localPosition.y)
                     {
-                        base.transform.localPosition -= new UnityEngine.Vector3(0f, UnityEngine.Time.deltaTime * SkyMain.Instance.speed / 4f, 0f);
+                        transform.localPosition -= new Vector3(0f, Time.deltaTime * SkyMain.Instance.speed / 4f, 0f);
                     }
                     else
                     {
                         // Eases toward the target by deltaTime * 4 / 3 of the gap. That is about
                         // 2% per frame at 60 fps.
-                        base.transform.localPosition = UnityEngine.Vector3.Lerp(base.transform.localPosition, new UnityEngine.Vector3(base.transform.localPosition.x, this.m_lowestPosition, base.transform.localPosition.z), (UnityEngine.Time.deltaTime * this.m_speed) / 3f);
+                        transform.localPosition = Vector3.Lerp(transform.localPosition, new Vector3(transform.localPosition.x, this.m_lowestPosition, transform.localPosition.z), (Time.deltaTime * this.m_speed) / 3f);
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameSkyLibrary;
 using UGUILibrary;
 using ResourceLibrary;
 

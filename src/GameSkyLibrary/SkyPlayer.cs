@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using GameSkyLibrary;
 using UGUILibrary;
 using ResourceLibrary;
 using proto_sg;
@@ -206,10 +205,6 @@ namespace GameSkyLibrary
                 // sideways.
                 m_currentPos = new Vector3(m_startPos.x, m_currentPos.y, m_currentPos.z);
             }
-            else
-            {
-                m_currentPos = m_currentPos;
-            }
             // Only y is stepped by speed; x is then recomputed on the current segment, which also
             // sets the position.
             CalculateX(m_currentPos.y);
@@ -325,9 +320,9 @@ namespace GameSkyLibrary
             this.gameObject.SetActive(true);
         }
 
-        public static GameObject Get(int resoueceID)
+        public static GameObject Get(int resourceID)
         {
-            return Singleton<GameObjectPool>.Instance.GetGameObject(SkyGlobal.PlayerPath + resoueceID.ToString(), ResourceType.GameSky);
+            return Singleton<GameObjectPool>.Instance.GetGameObject(SkyGlobal.PlayerPath + resourceID.ToString(), ResourceType.GameSky);
         }
 
         private void SetEffect(int dir)
@@ -366,14 +361,14 @@ namespace GameSkyLibrary
         /// Set when an interstitial was due but unavailable, so the next game over shows one as
         /// soon as possible.
         /// </summary>
-        private static bool IsInters;
+        private static bool IsIntersPending;
 
         public void Awake()
         {
             m_skyPlayer = GetComponentInParent<SkyPlayer>();
         }
 
-        private static int Isinters = 0;
+        private static int GameOverCount = 0;
         void OnCollisionEnter2D(Collision2D coll)
         {
 
@@ -413,24 +408,24 @@ namespace GameSkyLibrary
                     }
 
                     /*停留插屏次数加1*/
-                    Isinters = Isinters + 1;
+                    GameOverCount = GameOverCount + 1;
 
                     // Every 10th game over prefers a video; every 5th, or a postponed one, shows
                     // an interstitial.
-                    if (Isinters % 10 == 0 && ASCSDKInterface.Instance.GetVideoFlag())
+                    if (GameOverCount % 10 == 0 && ASCSDKInterface.Instance.GetVideoFlag())
                     {
                         ASCSDKInterface.Instance.OnVideoCallBack = null;
                         ASCSDKInterface.Instance.ShowVideo();
                     }
-                    else if (ASCSDKInterface.Instance.GetIntersFlag() && (Isinters % 5 == 0 || IsInters))
+                    else if (ASCSDKInterface.Instance.GetIntersFlag() && (GameOverCount % 5 == 0 || IsIntersPending))
                     {
                         ASCSDKInterface.Instance.ShowInters("0");
-                        if (IsInters)
-                            IsInters = false;
+                        if (IsIntersPending)
+                            IsIntersPending = false;
                     }
-                    else if (!ASCSDKInterface.Instance.GetIntersFlag() && Isinters % 5 == 0)
+                    else if (!ASCSDKInterface.Instance.GetIntersFlag() && GameOverCount % 5 == 0)
                     {
-                        IsInters = true;
+                        IsIntersPending = true;
                     }
                    
                 }

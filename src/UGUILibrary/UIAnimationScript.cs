@@ -30,7 +30,7 @@ namespace UGUILibrary
         /// <summary>
         /// The animation already playing restarts only when forced.
         /// </summary>
-        public void PlayAniamtion(string animationName, bool isForce)
+        public void PlayAnimation(string animationName, bool isForce)
         {
             if (isForce || animationName != m_playing)
             {
