@@ -230,7 +230,7 @@ namespace GameSkyLibrary
 
         public void Btn_AddLine()
         {
-            Vector2 localPoint = default(Vector2);
+            Vector2 localPoint;
             // Converts the right-click menu's screen position into the parent canvas's local space
             // using the canvas camera.
             RectTransformUtility.ScreenPointToLocalPointInRectangle(transform.parent as RectTransform, RightKey.transform.position, transform.parent.GetComponent<Canvas>().worldCamera, out localPoint);
