@@ -150,7 +150,7 @@ public class SkyGameDataManager : Singleton<SkyGameDataManager>
     public void SetAwardTime()
     {
         // Not saved here; it is written on the next SaveData call.
-        m_skyGameData.awardStartTime = (DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds;
+        m_skyGameData.awardStartTime = Utility.GetTimeStamp(true);
     }
 
     public void SaveData()
@@ -195,7 +195,7 @@ public class SkyGameData
         currentHeroID = 10001;
         // Start time is set 14400 s (AwardTime) in the past, so a new player's reward is available
         // immediately.
-        awardStartTime = (DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds - SkyGlobal.AwardTime;
+        awardStartTime = Utility.GetTimeStamp(true) - SkyGlobal.AwardTime;
         heroIDs = new List<int>();
         // Hero 10001 is always owned by a fresh profile.
         heroIDs.Add(10001);

@@ -3,8 +3,8 @@ using System;
 public static class Utility
 {
     /// <summary>
-    /// Time since 1970 on the local clock, the basis SkyGameDataManager keeps its award start on:
-    /// in seconds, or else in milliseconds.
+    /// Time since 1970 on the local clock, in seconds or else in milliseconds; the award timer's
+    /// start and countdown are kept on it.
     /// </summary>
     public static double GetTimeStamp(bool isSecond)
     {
